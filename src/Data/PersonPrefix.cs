@@ -1,0 +1,11 @@
+namespace KeyManager
+{
+	public enum PersonPrefix
+	{
+		None,
+		Mr,
+		Ms,
+		Miss,
+		Mrs
+	}
+}
