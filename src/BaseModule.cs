@@ -111,6 +111,10 @@ namespace KeyManager {
 
         protected internal virtual void Reload(int? personOid, int? keyOid) {}
 
+        protected internal void Reload() => Reload(null, null);
+
+        protected internal void Reload(int? personOid) => Reload(personOid, null);
+
         protected internal virtual void NavigateToKey(int oid) {}
         public virtual string ModuleName => this.GetType().Name;
     }

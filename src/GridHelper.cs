@@ -6,7 +6,6 @@ using DevExpress.XtraGrid;
 using System.Collections.Generic;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Controls;
-using DevExpress.XtraLayout.Custom;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors;
 using Environment = System.Environment;

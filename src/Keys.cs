@@ -23,10 +23,6 @@ using KeyManager.Data;
 using KeyManager.Forms;
 using KeyManager.Serial;
 using DevExpress.XtraLayout.Utils;
-using KeyManager.Tools;
-using DevExpress.XtraExport;
-using KeyManager.Licencing.Tools;
-using KeyManager.Data.BackEnd;
 
 namespace KeyManager
 {

@@ -404,7 +404,7 @@ namespace KeyManager
         // Stisk [Enter] na Osobe, zmena informaci
         private void gridView_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Return && gridViewPersons.FocusedRowHandle >= 0) EditPerson(CurrentPerson);
+            if (e.KeyData == System.Windows.Forms.Keys.Return && gridViewPersons.FocusedRowHandle >= 0) EditPerson(CurrentPerson);
         }
 
         private void gridViewPersons_ColumnFilterChanged(object sender, EventArgs e)

@@ -238,8 +238,8 @@ namespace KeyManager.Forms
         #region Key events
         void cboPerson_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Delete ||
-               e.KeyCode == Keys.Back)
+            if (e.KeyCode == System.Windows.Forms.Keys.Delete ||
+               e.KeyCode == System.Windows.Forms.Keys.Back)
             {
                 // Delete or Backspace clears the person; the date is cleared again here because
                 // the key is then marked handled.
