@@ -871,9 +871,8 @@ namespace KeyManager
         }
       }
 
-      // After a reload, index is still the -1 found before the reload, so this assignment uses
-      // that value rather than a fresh lookup.
-      gridViewKeys.FocusedRowHandle = index;
+      // The key is looked up again, because a reload may have moved it.
+      gridViewKeys.FocusedRowHandle = gridViewKeys.LocateByValue("Oid", oid);
       gridViewKeys.Focus();
     }
 

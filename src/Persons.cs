@@ -838,7 +838,7 @@ namespace KeyManager
                 else return;
             }
 
-            gridViewPersons.FocusedRowHandle = row;
+            gridViewPersons.FocusedRowHandle = gridViewPersons.LocateByValue("Oid", key.Person.Oid);
 
             // Umístění klíče na aktivní záznam
             row = gridViewKeys.LocateByValue("Oid", oid);
@@ -1317,7 +1317,7 @@ namespace KeyManager
    // colSuffix
    // 
    resources.ApplyResources(this.colSuffix, "colSuffix");
-   this.colSuffix.FieldName = "colSuffix";
+   this.colSuffix.FieldName = "Suffix";
    this.colSuffix.MinWidth = 22;
    this.colSuffix.Name = "colSuffix";
    this.colSuffix.OptionsColumn.AllowFocus = false;
@@ -1399,7 +1399,7 @@ namespace KeyManager
    resources.ApplyResources(this.colChangedOnPerson, "colChangedOnPerson");
    this.colChangedOnPerson.DisplayFormat.FormatString = "dd/MM/yyyy";
    this.colChangedOnPerson.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-   this.colChangedOnPerson.FieldName = "ChangedOn";
+   this.colChangedOnPerson.FieldName = "UpdatedOn";
    this.colChangedOnPerson.MinWidth = 22;
    this.colChangedOnPerson.Name = "colChangedOnPerson";
    this.colChangedOnPerson.OptionsColumn.AllowFocus = false;

@@ -39,6 +39,8 @@ namespace KeyManager
 			var settings = Settings.Default;
 			UserLookAndFeel.Default.SetSkinStyle(settings.DefaultSkinName);
 			SkinManager.EnableFormSkins();
+			Application.ThreadException += UIThreadException;
+			AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 			

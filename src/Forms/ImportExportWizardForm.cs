@@ -1299,8 +1299,7 @@ namespace KeyManager.Forms
             }
             catch (Exception ex)
             {
-                // If the constructor of UnitOfWork throws, uow is still null here.
-                uow.RollbackTransaction();
+                uow?.RollbackTransaction();
 
                 var message = "V průběhu importu dat nastala chyba." + Environment.NewLine + Environment.NewLine;
                 message += "Původní chyba:" + Environment.NewLine;

@@ -710,8 +710,8 @@ namespace DevExpress.XtraBars.Ribbon
 			if (selectedPage != null)
 				foreach (var group in selectedPage.Groups.Where(g => g.Visible))
 				{
-					var box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Height = 80 };
-					var items = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = true, FlowDirection = FlowDirection.LeftToRight, MaximumSize = new Size(600, 70) };
+					var box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, MinimumSize = new Size(0, 76) };
+					var items = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false, FlowDirection = FlowDirection.LeftToRight };
 					foreach (var link in group.ItemLinks) items.Controls.Add(link.Item.CreateView(false));
 					box.Controls.Add(items);
 					page.Controls.Add(box);

@@ -481,8 +481,11 @@ namespace DevExpress.XtraEditors
 		public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
 	}
 
-	public class PanelControl : Panel
+	public class PanelControl : Panel, ISupportInitialize
 	{
+		public void BeginInit() { }
+		public void EndInit() { }
+
 		public new BorderStyles BorderStyle { get; set; }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 	}

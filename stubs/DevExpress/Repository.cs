@@ -362,8 +362,11 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 	}
 
 	/// <summary>Checks each control's value against its rule and marks the failing ones.</summary>
-	public class DXValidationProvider : Component
+	public class DXValidationProvider : Component, ISupportInitialize
 	{
+		public void BeginInit() { }
+		public void EndInit() { }
+
 		readonly Dictionary<Control, ValidationRuleBase> rules = new Dictionary<Control, ValidationRuleBase>();
 		readonly ErrorProvider errors = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
 

@@ -101,8 +101,11 @@ namespace DevExpress.Utils
 		public Padding ImagePadding { get; set; }
 	}
 
-	public class SvgImageCollection : Collection<Svg.SvgImage>
+	public class SvgImageCollection : Collection<Svg.SvgImage>, ISupportInitialize
 	{
+		public void BeginInit() { }
+		public void EndInit() { }
+
 		public SvgImageCollection() { }
 		public SvgImageCollection(IContainer container) { }
 		public void Add(string name, Svg.SvgImage image) => Add(image);
