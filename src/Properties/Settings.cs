@@ -11,6 +11,14 @@ namespace KeyManager.Properties
 	{
 		public static Settings Default { get; } = (Settings)Synchronized(new Settings());
 
+		public override void Save()
+		{
+			// Mono's settings provider writes the settings that were never read as empty values, so
+			// each one is set to its own value first and keeps its default.
+			foreach (SettingsProperty property in Properties) this[property.Name] = this[property.Name];
+			base.Save();
+		}
+
 		[UserScopedSetting, DefaultSettingValue("")]
 		public string DatabasePath { get => (string)this[nameof(DatabasePath)]; set => this[nameof(DatabasePath)] = value; }
 

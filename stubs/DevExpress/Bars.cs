@@ -710,10 +710,11 @@ namespace DevExpress.XtraBars.Ribbon
 			if (selectedPage != null)
 				foreach (var group in selectedPage.Groups.Where(g => g.Visible))
 				{
-					var box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, MinimumSize = new Size(0, 76) };
+					var box = new GroupBox { Text = group.Text };
 					var items = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false, FlowDirection = FlowDirection.LeftToRight };
 					foreach (var link in group.ItemLinks) items.Controls.Add(link.Item.CreateView(false));
 					box.Controls.Add(items);
+					box.Size = new Size(Math.Max(items.PreferredSize.Width, TextRenderer.MeasureText(group.Text ?? string.Empty, box.Font).Width) + 16, 80);
 					page.Controls.Add(box);
 				}
 			page.ResumeLayout();

@@ -85,6 +85,7 @@ namespace DevExpress.XtraNavBar
 		readonly FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.TopDown, AutoSize = true, WrapContents = false };
 		readonly Label header = new Label { Dock = DockStyle.Top, Height = 24, Font = new Font(Control.DefaultFont, FontStyle.Bold), TextAlign = ContentAlignment.MiddleLeft };
 		readonly Button toggle = new Button { Dock = DockStyle.Top, Height = 24, Text = "«" };
+		readonly Panel body = new Panel { Dock = DockStyle.Fill };
 		NavBarGroup activeGroup;
 		int expandedWidth;
 
@@ -93,6 +94,7 @@ namespace DevExpress.XtraNavBar
 			OptionsNavPane = new NavPaneOptions(this);
 			Groups = new NavBarGroupCollection { Owner = this };
 			Dock = DockStyle.Left;
+			Controls.Add(body);
 			Controls.Add(buttons);
 			Controls.Add(header);
 			Controls.Add(toggle);
@@ -140,10 +142,9 @@ namespace DevExpress.XtraNavBar
 			{
 				var container = group.ControlContainer;
 				if (container == null) continue;
-				if (container.Parent != this) Controls.Add(container);
+				if (container.Parent != body) body.Controls.Add(container);
 				container.Dock = DockStyle.Fill;
 				container.Visible = group == activeGroup && !collapsed;
-				if (container.Visible) container.BringToFront();
 			}
 			toggle.Text = collapsed ? "»" : "«";
 		}
