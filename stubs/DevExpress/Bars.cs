@@ -647,7 +647,7 @@ namespace DevExpress.XtraBars.Ribbon
 		{
 			Pages = new RibbonPageCollection { Ribbon = this };
 			Dock = DockStyle.Top;
-			Height = 116;
+			Height = 136;
 			Controls.Add(page);
 			Controls.Add(tabs);
 		}

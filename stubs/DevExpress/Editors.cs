@@ -120,7 +120,12 @@ namespace DevExpress.XtraEditors
 			return true;
 		}
 
-		protected virtual void OnEditValueChanged() => EditValueChanged?.Invoke(this, EventArgs.Empty);
+		protected virtual void OnEditValueChanged()
+		{
+			// The bound value follows the editor at once, as the program reads it on any ribbon click.
+			foreach (Binding binding in DataBindings) binding.WriteValue();
+			EditValueChanged?.Invoke(this, EventArgs.Empty);
+		}
 
 		void UpdateInner()
 		{
@@ -286,7 +291,7 @@ namespace DevExpress.XtraEditors
 
 		protected override void ShowValue(object value)
 		{
-			if (Box.Items.Contains(value)) Box.SelectedItem = value;
+			if (value != null && Box.Items.Contains(value)) Box.SelectedItem = value;
 			else Box.Text = Convert.ToString(value);
 		}
 	}

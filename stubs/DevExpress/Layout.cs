@@ -68,7 +68,14 @@ namespace DevExpress.XtraLayout
 
 		internal LayoutControlGroup ParentGroup { get; set; }
 		public string Name { get; set; }
-		public string Text { get; set; } = string.Empty;
+		string text = string.Empty;
+
+		public string Text
+		{
+			get => text;
+			set { text = value; Relayout(); }
+		}
+
 		public string CustomizationFormText { get; set; }
 		public bool TextVisible { get; set; } = true;
 		public Size TextSize { get; set; }

@@ -56,6 +56,9 @@ namespace KeyManager.Tests
 
 		public static Action<Form> Click(string button) => form => Button(form, button).PerformClick();
 
+		public static Action<Form> Answer(DialogResult result)
+			=> form => Ui.All(form).OfType<Button>().First(b => b.DialogResult == result || b.Text.Replace("&", "") == result.ToString()).PerformClick();
+
 		public static Button Button(Form form, string text) => Ui.All(form).OfType<Button>().First(b => b.Text.Replace("&", "") == text);
 
 		void Answer()
@@ -63,7 +66,9 @@ namespace KeyManager.Tests
 			var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !known.Contains(f) && f.Modal);
 			if (form == null || answers.Count == 0) return;
 			known.Add(form);
-			Texts.Add(string.Join(" ", Ui.All(form).OfType<Label>().Select(l => l.Text)));
+			// Mono's message box draws its text itself and keeps it in a field.
+			var message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
+			Texts.Add(message + string.Join(" ", Ui.All(form).OfType<Label>().Select(l => l.Text)));
 			answers.Dequeue()(form);
 		}
 
