@@ -115,7 +115,15 @@ namespace DevExpress.XtraBars
 
 		public void PerformClick() => OnClick(null);
 
-		protected internal virtual void OnClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+		internal RibbonControl Ribbon { get; set; }
+
+		/// <summary>Raises the item's ItemClick, then the ItemClick of the ribbon that holds it.</summary>
+		protected internal virtual void OnClick(BarItemLink link)
+		{
+			var e = new ItemClickEventArgs(this, link);
+			ItemClick?.Invoke(this, e);
+			Ribbon?.RaiseItemClick(e);
+		}
 
 		/// <summary>Makes the control that shows this item on a ribbon page or the status bar.</summary>
 		internal Control CreateView(bool statusBar)
@@ -607,6 +615,14 @@ namespace DevExpress.XtraBars.Ribbon
 
 	public class BarItemCollection : Collection<BarItem>
 	{
+		internal RibbonControl Ribbon { get; set; }
+
+		protected override void InsertItem(int index, BarItem item)
+		{
+			base.InsertItem(index, item);
+			item.Ribbon = Ribbon;
+		}
+
 		public void AddRange(BarItem[] items)
 		{
 			foreach (var i in items) Add(i);
@@ -646,6 +662,7 @@ namespace DevExpress.XtraBars.Ribbon
 		public RibbonControl()
 		{
 			Pages = new RibbonPageCollection { Ribbon = this };
+			Items = new BarItemCollection { Ribbon = this };
 			Dock = DockStyle.Top;
 			Height = 136;
 			Controls.Add(page);
@@ -654,7 +671,7 @@ namespace DevExpress.XtraBars.Ribbon
 
 		public RibbonPageCollection Pages { get; }
 		public RibbonPageCategoryCollection PageCategories { get; } = new RibbonPageCategoryCollection();
-		public BarItemCollection Items { get; } = new BarItemCollection();
+		public BarItemCollection Items { get; }
 		public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
 		public BarManagerCategoryCollection Categories { get; } = new BarManagerCategoryCollection();
 		public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
@@ -673,6 +690,8 @@ namespace DevExpress.XtraBars.Ribbon
 		public ImageOptions EmptyAreaImageOptions { get; } = new ImageOptions();
 		public event ItemClickEventHandler ItemClick;
 		public event RibbonCustomizationMenuEventHandler ShowCustomizationMenu;
+
+		internal void RaiseItemClick(ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
 
 		IEnumerable<RibbonPage> AllPages => Pages.Concat(PageCategories.SelectMany(c => c.Pages));
 

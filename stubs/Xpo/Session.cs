@@ -31,6 +31,9 @@ namespace DevExpress.Xpo
 		public Session Session { get; }
 		public bool IsDeleted { get; internal set; }
 
+		/// <summary>The object itself, for a look-up whose value member is "This".</summary>
+		public XPObject This => this;
+
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		public virtual void AfterConstruction() { }

@@ -56,6 +56,7 @@ namespace KeyManager.Tests
 			Ui.Pump(3000, () => dialogs.Done);
 			Ui.Pump(100);
 			dialogs.Dispose();
+			if (dialogs.Error != null) throw new InvalidOperationException("A dialog's answer failed.", dialogs.Error);
 			return dialogs;
 		}
 

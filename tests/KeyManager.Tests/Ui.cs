@@ -69,8 +69,19 @@ namespace KeyManager.Tests
 			// Mono's message box draws its text itself and keeps it in a field.
 			var message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
 			Texts.Add(message + string.Join(" ", Ui.All(form).OfType<Label>().Select(l => l.Text)));
-			answers.Dequeue()(form);
+			try
+			{
+				answers.Dequeue()(form);
+			}
+			catch (Exception ex)
+			{
+				// A failed answer closes the dialog, so the test ends instead of waiting on it.
+				Error = ex;
+				form.Close();
+			}
 		}
+
+		public Exception Error { get; private set; }
 
 		public void Dispose()
 		{
