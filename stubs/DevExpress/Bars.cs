@@ -188,11 +188,17 @@ namespace DevExpress.XtraBars
 			var box = new CheckBox { Appearance = Appearance.Button, AutoSize = true };
 			box.Click += (s, e) =>
 			{
-				Down = !Down;
-				box.Checked = Down;
 				OnClick(null);
+				box.Checked = Down;
 			};
 			return box;
+		}
+
+		/// <summary>A check button turns over its Down state before its click is raised.</summary>
+		protected internal override void OnClick(BarItemLink link)
+		{
+			if (ButtonStyle == BarButtonStyle.Check) Down = !Down;
+			base.OnClick(link);
 		}
 
 		protected override void UpdateView(Control view)

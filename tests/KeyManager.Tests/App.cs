@@ -67,7 +67,7 @@ namespace KeyManager.Tests
 
 		public void Dispose()
 		{
-			using (new Dialogs(Dialogs.Click("OK"))) Form.Close();
+			if (!Form.IsDisposed) Form.Close();
 			Form.Dispose();
 			XpoDefault.DataLayer?.Dispose();
 			XpoDefault.DataLayer = null;

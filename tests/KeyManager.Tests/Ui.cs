@@ -69,16 +69,21 @@ namespace KeyManager.Tests
 			// Mono's message box draws its text itself and keeps it in a field.
 			var message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
 			Texts.Add(message + string.Join(" ", Ui.All(form).OfType<Label>().Select(l => l.Text)));
-			try
+			var answer = answers.Dequeue();
+			// Posted, so that a dialog the answer opens in turn is answered by the next tick.
+			form.BeginInvoke((MethodInvoker)(() =>
 			{
-				answers.Dequeue()(form);
-			}
-			catch (Exception ex)
-			{
-				// A failed answer closes the dialog, so the test ends instead of waiting on it.
-				Error = ex;
-				form.Close();
-			}
+				try
+				{
+					answer(form);
+				}
+				catch (Exception ex)
+				{
+					// A failed answer closes the dialog, so the test ends instead of waiting on it.
+					Error = ex;
+					form.Close();
+				}
+			}));
 		}
 
 		public Exception Error { get; private set; }
