@@ -100,5 +100,36 @@ namespace KeyManager.Tests
 				Assert.Equal(1, grid.DataRowCount);
 			}
 		}
+	
+		[Fact]
+		public void EditedPersonIsRevertedAndItsLogCleared()
+		{
+			using (var app = new App(uow => new Person(uow) { FirstName = "Jan", LastName = "Novák" }.Logs.Add(new Log(uow) { Description = "založen" })))
+			{
+				var grid = (GridView)Ui.Field<DevExpress.XtraGrid.GridControl>(app.Module, "gridControlPersons").MainView;
+				grid.FocusedRowHandle = grid.LocateByValue("LastName", "Novák");
+				string reverted = null;
+				app.Click("bbiEditPerson", form =>
+				{
+					Fill(form, "txtLastName", "Dvořák");
+					Ui.Field<DevExpress.XtraBars.BarItem>(form, "bbiRevertChanges").PerformClick();
+					reverted = (string)Ui.Field<BaseEdit>(form, "txtLastName").EditValue;
+					Ui.Field<DevExpress.XtraBars.BarItem>(form, "bbiClearLog").PerformClick();
+					Save(form);
+				}, Dialogs.Answer(DialogResult.Yes));
+
+				Assert.Equal("Novák", reverted);
+				Assert.Empty(App.Query(uow => new XPCollection<Person>(uow).Single(p => p.LastName == "Novák").Logs.ToList()));
+			}
+		}
+
+		[Fact]
+		public void AlphabetIndexGroupsByFirstLetterWithCzechCh()
+		{
+			Assert.Equal("Ch", AlphaIndex.Group("Chalupa"));
+			Assert.Equal("Č", AlphaIndex.Group("čermák"));
+			Assert.Null(AlphaIndex.Group("  "));
+			Assert.True(AlphaIndex.All.Match("Vše") && !AlphaIndex.All.Match(null));
+		}
 	}
 }
