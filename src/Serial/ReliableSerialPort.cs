@@ -17,9 +17,6 @@ namespace KeyManager.Serial
 			Parity = parity;
 			StopBits = stopBits;
 			Handshake = Handshake.None;
-			// Has no effect on ContinuousRead, which reads BaseStream directly and uses its own
-			// events.
-			ReceivedBytesThreshold = 21;
 		}
 
 		public new void Open()

@@ -17,6 +17,7 @@ namespace KeyManager.Tests
 			Settings.Default.DatabasePath = string.Empty;
 			Settings.Default.PasswordRequiredQuestion = true;
 			Settings.Default.KeyReaderPort = string.Empty;
+			Settings.Default.ActiveGroupName = "Persons";
 
 			using (var dialogs = new Dialogs(Dialogs.Click("Ne"), Dialogs.Click("OK")))
 			using (var form = new MainForm())

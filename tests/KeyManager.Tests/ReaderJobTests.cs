@@ -1,0 +1,103 @@
+using System;
+using System.Linq;
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraNavBar;
+using KeyManager.Data;
+using Xunit;
+
+namespace KeyManager.Tests
+{
+	public class ReaderJobTests
+	{
+		static void PersonWithKey(UnitOfWork uow)
+		{
+			var person = new Person(uow) { FirstName = "Jan", LastName = "Novák" };
+			person.Keys.Add(new Key(uow) { UserId = "6", InternalId = 0x60 });
+			new Person(uow) { FirstName = "Eva", LastName = "Adamová" };
+		}
+
+		static void Connect(App app, ReaderStandIn reader)
+		{
+			app.Item<BarEditItem>("beiKeyReaderModel").EditValue = "USB-PIC (červená)";
+			app.Item<BarEditItem>("beiKeyReaderPort").EditValue = reader.Port;
+			app.Click("bbiKeyReaderConnect");
+			Assert.Equal("Byla detekována čtečka klíčů s firmware verze 1.0.1.", app.Item<BarEditItem>("beiKeyReaderPort").Hint);
+		}
+
+		static ColumnView Grid(App app, string name) => (ColumnView)Ui.Field<GridControl>(app.Module, name).MainView;
+
+		[Fact]
+		public void KnownKeyIsFoundAndUnknownKeyIsAssignedInPersons()
+		{
+			using (var reader = new ReaderStandIn())
+			using (var app = new App(PersonWithKey))
+			{
+				Connect(app, reader);
+				reader.Type("key normal 0x60");
+				Ui.Pump(1500, () => app.Item<BarStaticItem>("bsiStatus").Caption.Contains("'6'"));
+				Assert.Equal("Novák", ((Person)Grid(app, "gridControlPersons").GetFocusedRow()).LastName);
+				Assert.Equal("6", ((Key)Grid(app, "gridControlKeys").GetFocusedRow()).UserId);
+
+				var persons = Grid(app, "gridControlPersons");
+				persons.FocusedRowHandle = persons.LocateByValue("LastName", "Adamová");
+				using (var dialogs = new Dialogs(Dialogs.Click("Ano"), form =>
+				{
+					Ui.Field<BaseEdit>(form, "txtUserId").EditValue = "9";
+					Ui.Field<BarItem>(form, "bbiSaveClose").PerformClick();
+				}))
+				{
+					reader.Type("key master 0x99 3");
+					Ui.Pump(5000, () => dialogs.Done);
+					Ui.Pump(300);
+				}
+
+				var key = App.Query(uow => uow.FindObject<Key>(CriteriaOperator.Parse("InternalId=?", 0x99)));
+				Assert.Equal("9", key.UserId);
+				Assert.Equal(Serial.KeyType.Master, key.Type);
+				Assert.Equal(3, key.PrjNumber);
+				Assert.Equal("Adamová", App.Query(uow => uow.FindObject<Key>(CriteriaOperator.Parse("InternalId=?", 0x99)).Person.LastName));
+			}
+		}
+
+		[Fact]
+		public void ErasingKeyProgramsTheFocusedKeyInKeys()
+		{
+			using (var reader = new ReaderStandIn())
+			using (var app = new App(uow =>
+			{
+				PersonWithKey(uow);
+				uow.FindObject<Person>(CriteriaOperator.Parse("IsRegistration=?", true)).Keys.Add(new Key(uow) { UserId = "E1", InternalId = 0x70, Type = Serial.KeyType.Erasing });
+			}))
+			{
+				Ui.Field<NavBarControl>(app.Form, "navBarControl").ActiveGroup = Ui.Field<NavBarGroup>(app.Form, "nbgKeys");
+				Ui.Pump(300);
+				Connect(app, reader);
+
+				reader.Type("key normal 0x60");
+				Ui.Pump(1500, () => app.Item<BarStaticItem>("bsiStatus").Caption.Contains("'6'"));
+				Assert.Equal("6", ((Key)Grid(app, "gridControlKeys").GetFocusedRow()).UserId);
+
+				reader.Type("erasing 0x70");
+				Ui.Pump(1500, () => app.Item<BarButtonItem>("bbiEraseKey").Enabled);
+				Assert.Contains("není naprogramován pro žádný klíč", app.Item<BarStaticItem>("bsiStatus").Caption);
+
+				app.Click("bbiEraseKey", Dialogs.Click("OK"));
+				var key = App.Query(uow => uow.FindObject<Key>(CriteriaOperator.Parse("InternalId=?", 0x60)));
+				Assert.True(key.IsErased);
+				Assert.NotEqual(DateTime.MinValue, key.ErasedOn);
+				Assert.Equal("Klíč '6' byl naprogramován k vymazání.", App.Query(uow =>
+					uow.FindObject<Key>(CriteriaOperator.Parse("InternalId=?", 0x60)).Person.Logs.Single().Description));
+				Assert.Contains("programmed 96", string.Join("\n", reader.Output));
+
+				reader.Type("remove");
+				Ui.Pump(1500, () => app.Item<BarStaticItem>("bsiStatus").Caption == "Čtečka připravena");
+				Assert.False(app.Item<BarButtonItem>("bbiEraseKey").Enabled);
+			}
+		}
+	}
+}
