@@ -1,13 +1,25 @@
 /*
  * Stand-in for a null-modem cable: the key reader stand-in is a pseudo-terminal, which refuses
  * the modem-line requests (RTS, DTR) that Mono's SerialPort makes when it opens a port. Loaded
- * with LD_PRELOAD, this library lets those requests succeed, as they would on a real line.
+ * with LD_PRELOAD, this library lets those requests succeed, as they would on a real line, and
+ * makes a read from a line whose other end is gone fail as it does when a reader is unplugged
+ * (a pseudo-terminal reports the end of the stream instead).
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
 #include <stdarg.h>
 #include <sys/ioctl.h>
+#include <sys/stat.h>
+#include <sys/sysmacros.h>
+#include <unistd.h>
+
+/* Unix98 pseudo-terminal slaves have the majors 136 to 143. */
+static int is_pseudo_terminal(int fd)
+{
+	struct stat st;
+	return fstat(fd, &st) == 0 && S_ISCHR(st.st_mode) && major(st.st_rdev) >= 136 && major(st.st_rdev) <= 143;
+}
 
 int ioctl(int fd, unsigned long request, ...)
 {
@@ -27,6 +39,21 @@ int ioctl(int fd, unsigned long request, ...)
 			*(int *)arg = TIOCM_DTR | TIOCM_RTS | TIOCM_CTS | TIOCM_DSR | TIOCM_CD;
 		errno = 0;
 		return 0;
+	}
+	return result;
+}
+
+ssize_t read(int fd, void *buf, size_t count)
+{
+	static ssize_t (*real_read)(int, void *, size_t);
+	ssize_t result;
+
+	if (!real_read)
+		real_read = (ssize_t (*)(int, void *, size_t))dlsym(RTLD_NEXT, "read");
+	result = real_read(fd, buf, count);
+	if (result == 0 && count > 0 && is_pseudo_terminal(fd)) {
+		errno = EIO;
+		return -1;
 	}
 	return result;
 }

@@ -99,5 +99,29 @@ namespace KeyManager.Tests
 				Assert.False(app.Item<BarButtonItem>("bbiEraseKey").Enabled);
 			}
 		}
+	
+		[Fact]
+		public void CoilMessagesAndUnpluggedReader()
+		{
+			using (var app = new App())
+			{
+				var reader = new ReaderStandIn();
+				Connect(app, reader);
+				using (var dialogs = new Dialogs(Dialogs.Click("OK"), Dialogs.Click("OK"), Dialogs.Click("OK")))
+				{
+					reader.Type("short");
+					Ui.Pump(3000, () => dialogs.Texts.Count == 1);
+					reader.Type("connect");
+					Ui.Pump(3000, () => dialogs.Texts.Count == 2);
+					reader.Dispose();
+					Ui.Pump(3000, () => dialogs.Done);
+					Ui.Pump(200);
+					Assert.Contains("Zjištěn zkrat na cívce čtečky klíčů.", dialogs.Texts[0]);
+					Assert.Contains("Zkrat na cívce čtečky klíčů byl odstraněn.", dialogs.Texts[1]);
+					Assert.Contains("Čtečka klíčů byla odpojena od sériové linky.", dialogs.Texts[2]);
+				}
+				Assert.Equal(BarItemVisibility.Always, app.Item<BarButtonItem>("bbiKeyReaderConnect").Visibility);
+			}
+		}
 	}
 }

@@ -8,11 +8,20 @@ namespace KeyManager.Tests
 {
 	public class ReaderTests
 	{
+		// The reader raises its events on its own thread.
 		static T Wait<T>(List<T> events, int count = 1)
 		{
-			for (var i = 0; i < 100 && events.Count < count; i++) Thread.Sleep(30);
-			Assert.True(events.Count >= count, "The reader raised no event.");
-			return events[count - 1];
+			for (var i = 0; i < 100; i++)
+			{
+				lock (events) if (events.Count >= count) return events[count - 1];
+				Thread.Sleep(30);
+			}
+			throw new Xunit.Sdk.XunitException("The reader raised no event.");
+		}
+
+		static void Add<T>(List<T> events, T e)
+		{
+			lock (events) events.Add(e);
 		}
 
 		[Fact]
@@ -25,10 +34,10 @@ namespace KeyManager.Tests
 				var removed = new List<EventArgs>();
 				var programmed = new List<EventArgs>();
 				var failed = new List<ProgrammingErrorArgs>();
-				reader.OnKeyInserted += (s, e) => keys.Add(e);
-				reader.OnKeyRemoved += (s, e) => removed.Add(EventArgs.Empty);
-				reader.OnKeyProgrammingSuccess += (s, e) => programmed.Add(EventArgs.Empty);
-				reader.OnKeyProgrammingFailed += (s, e) => failed.Add(e);
+				reader.OnKeyInserted += (s, e) => Add(keys, e);
+				reader.OnKeyRemoved += (s, e) => Add(removed, EventArgs.Empty);
+				reader.OnKeyProgrammingSuccess += (s, e) => Add(programmed, EventArgs.Empty);
+				reader.OnKeyProgrammingFailed += (s, e) => Add(failed, e);
 				try
 				{
 					Assert.True(reader.Start());
