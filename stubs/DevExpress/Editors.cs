@@ -478,10 +478,17 @@ namespace DevExpress.XtraEditors
 		}
 	}
 
-	public class ListBoxControl : ListBox { }
-
-	public class GroupControl : GroupBox
+	public class ListBoxControl : ListBox, ISupportInitialize
 	{
+		public void BeginInit() { }
+		public void EndInit() { }
+	}
+
+	public class GroupControl : GroupBox, ISupportInitialize
+	{
+		public void BeginInit() { }
+		public void EndInit() { }
+
 		public GroupStyle GroupStyle { get; set; }
 		public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
 	}
