@@ -134,9 +134,10 @@ namespace DevExpress.XtraWizard
 		readonly Label description = new Label { Dock = DockStyle.Top, Height = 36, Padding = new Padding(8, 2, 8, 0) };
 		readonly Label introduction = new Label { Dock = DockStyle.Top, AutoSize = false, Height = 60, Padding = new Padding(8, 4, 8, 0) };
 		readonly FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(4) };
-		readonly Button prev = new Button { Name = "PrevButton", Width = 90 };
-		readonly Button next = new Button { Name = "NextButton", Width = 90 };
-		readonly Button cancel = new Button { Name = "CancelButton", Width = 90 };
+		readonly Button prev = new Button { Name = "PrevButton", AutoSize = true, FlatStyle = FlatStyle.System };
+		readonly Button next = new Button { Name = "NextButton", AutoSize = true, FlatStyle = FlatStyle.System };
+		readonly Button cancel = new Button { Name = "CancelButton", AutoSize = true, FlatStyle = FlatStyle.System };
+		readonly Panel body = new Panel { Dock = DockStyle.Fill };
 		BaseWizardPage selectedPage;
 
 		public WizardControl()
@@ -145,6 +146,7 @@ namespace DevExpress.XtraWizard
 			bar.Controls.Add(cancel);
 			bar.Controls.Add(next);
 			bar.Controls.Add(prev);
+			Controls.Add(body);
 			Controls.Add(introduction);
 			Controls.Add(description);
 			Controls.Add(title);
@@ -201,7 +203,7 @@ namespace DevExpress.XtraWizard
 			var page = SelectedPage;
 			foreach (var p in Pages)
 			{
-				if (p.Parent != this) Controls.Add(p);
+				if (p.Parent != body) body.Controls.Add(p);
 				p.Visible = p == page;
 			}
 			page?.BringToFront();
