@@ -123,6 +123,9 @@ namespace DevExpress.XtraLayout
 
 		internal virtual void Place(Point origin, SizeF scale) { }
 
+		/// <summary>The area the item takes: its own, grown over hidden neighbours.</summary>
+		internal Rectangle Area { get; set; }
+
 		internal virtual void Flip(int parentWidth) => location = new Point(parentWidth - location.X - size.Width, location.Y);
 	}
 
@@ -151,8 +154,8 @@ namespace DevExpress.XtraLayout
 		{
 			var owner = Owner;
 			if (control == null || owner == null) return;
-			var bounds = new Rectangle((int)((origin.X + Location.X) * scale.Width), (int)((origin.Y + Location.Y) * scale.Height),
-				(int)(Size.Width * scale.Width), (int)(Size.Height * scale.Height));
+			var bounds = new Rectangle((int)((origin.X + Area.X) * scale.Width), (int)((origin.Y + Area.Y) * scale.Height),
+				(int)(Area.Width * scale.Width), (int)(Area.Height * scale.Height));
 			bounds.Inflate(-2, -2);
 			var text = Regex.Replace(Text ?? string.Empty, "<[^>]*>", string.Empty);
 			var showCaption = TextVisible && text.Length > 0 && IsVisible;
@@ -236,6 +239,22 @@ namespace DevExpress.XtraLayout
 		internal override void Place(Point origin, SizeF scale)
 		{
 			var inner = ParentGroup == null ? origin : new Point(origin.X + Location.X, origin.Y + Location.Y);
+			foreach (var item in Items) item.Area = new Rectangle(item.Location, item.Size);
+			// A visible item takes the room of the hidden items beside or below it, up to the next
+			// visible one, so that hiding a pane leaves no gap.
+			var hidden = Items.Where(i => !i.IsVisible).Select(i => i.Area).ToList();
+			var shown = Items.Where(i => i.IsVisible).ToList();
+			foreach (var item in shown)
+			{
+				var a = item.Area;
+				var right = hidden.Where(h => h.Left >= a.Right && h.Top <= a.Top && h.Bottom >= a.Bottom
+					&& !shown.Any(v => v != item && v.Area.Left >= a.Right && v.Area.Left < h.Left && v.Area.Top < a.Bottom && v.Area.Bottom > a.Top))
+					.Select(h => h.Right).DefaultIfEmpty(a.Right).Max();
+				var bottom = hidden.Where(h => h.Top >= a.Bottom && h.Left <= a.Left && h.Right >= a.Right
+					&& !shown.Any(v => v != item && v.Area.Top >= a.Bottom && v.Area.Top < h.Top && v.Area.Left < a.Right && v.Area.Right > a.Left))
+					.Select(h => h.Bottom).DefaultIfEmpty(a.Bottom).Max();
+				item.Area = Rectangle.FromLTRB(a.Left, a.Top, right, bottom);
+			}
 			foreach (var item in Items) item.Place(inner, scale);
 		}
 	}
