@@ -157,7 +157,6 @@ namespace DevExpress.XtraBars
 			foreach (var view in views.ToList()) UpdateView(view);
 		}
 
-		protected IEnumerable<Control> Views => views;
 	}
 
 	public class BarButtonItem : BarItem

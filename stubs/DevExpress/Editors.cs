@@ -197,7 +197,7 @@ namespace DevExpress.XtraEditors
 				box = new MaskedTextBox(mask.Replace('9', '0')) { TextMaskFormat = MaskFormat.IncludeLiterals, PromptChar = ' ' };
 			else
 				box = new TextBox { Multiline = Multiline, ScrollBars = Multiline ? ScrollBars.Vertical : ScrollBars.None, AcceptsReturn = Multiline };
-			box.TextChanged += (s, e) => UserChanged(box.Text.Trim().Length == 0 && mask != null ? string.Empty : mask != null ? box.Text.TrimEnd() : box.Text);
+			box.TextChanged += (s, e) => UserChanged(mask != null ? box.Text.TrimEnd() : box.Text);
 			SetInner(box);
 		}
 

@@ -119,7 +119,7 @@ namespace DevExpress.XtraGrid
 				var previous = mainView as ColumnView;
 				mainView = value;
 				if (value != null) value.GridControl = this;
-				(value as ColumnView)?.TakeFocusFrom(previous);
+				(value as ColumnView)?.TakeFindTextFrom(previous);
 				RefreshDataSource();
 			}
 		}
@@ -590,7 +590,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
 
-		internal void TakeFocusFrom(ColumnView previous)
+		internal void TakeFindTextFrom(ColumnView previous)
 		{
 			if (previous != null) findText = previous.findText;
 		}

@@ -97,6 +97,22 @@ namespace KeyManager.Tests
 				reader.Type("remove");
 				Ui.Pump(1500, () => app.Item<BarStaticItem>("bsiStatus").Caption == "Čtečka připravena");
 				Assert.False(app.Item<BarButtonItem>("bbiEraseKey").Enabled);
+
+				reader.Type("erasing 0x70 0x60");
+				Ui.Pump(1500, () => app.Item<BarButtonItem>("bbiEraseKey").Enabled);
+				Assert.Contains("je naprogramován daty klíče", app.Item<BarStaticItem>("bsiStatus").Caption);
+				reader.Type("fail");
+				var failed = app.Click("bbiEraseKey", Dialogs.Click("OK"));
+				Assert.Contains("Mazací klíč nelze naprogramovat.", failed.Texts[0]);
+				Assert.False(app.Item<BarButtonItem>("bbiEraseKey").Enabled);
+
+				reader.Type("remove");
+				Ui.Pump(1500, () => app.Item<BarStaticItem>("bsiStatus").Caption == "Čtečka připravena");
+				reader.Type("erasing 0x70");
+				Ui.Pump(1500, () => app.Item<BarButtonItem>("bbiCancelEraseKey").Enabled);
+				app.Click("bbiCancelEraseKey");
+				Assert.Equal("Akce programování mazacího klíče byla zrušena", app.Item<BarStaticItem>("bsiStatus").Caption);
+				Assert.False(app.Item<BarButtonItem>("bbiCancelEraseKey").Enabled);
 			}
 		}
 	
