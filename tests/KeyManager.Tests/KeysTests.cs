@@ -125,5 +125,24 @@ namespace KeyManager.Tests
 				Assert.Equal("6", ((Key)Keys(app).GetFocusedRow()).UserId);
 			}
 		}
+	
+		[Fact]
+		public void KeyViewsAndAlphabetIndex()
+		{
+			using (var app = KeysModule())
+			{
+				var pane = Ui.All(Ui.Field<Control>(app.Form, "keysView")).OfType<CheckEdit>().ToList();
+				pane.Single(c => (string)c.Tag == "PersonAlphabetical").Checked = true;
+				Ui.Pump(300);
+				Assert.Equal(new[] { "6", "5" }, Enumerable.Range(0, Keys(app).DataRowCount).Select(i => ((Key)Keys(app).GetRow(i)).UserId));
+
+				var index = (GridView)Ui.Field<GridControl>(app.Module, "indexGridControl").MainView;
+				Assert.Equal(new[] { "Vše", "Registrace", "N" }, Enumerable.Range(0, index.DataRowCount).Select(i => ((AlphaIndex)index.GetRow(i)).Index));
+				index.FocusedRowHandle = 1;
+				Ui.Pump(600);
+				Assert.Equal("5", ((Key)Keys(app).GetRow(0)).UserId);
+				Assert.Equal(1, Keys(app).DataRowCount);
+			}
+		}
 	}
 }
