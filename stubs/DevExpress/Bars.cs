@@ -156,7 +156,6 @@ namespace DevExpress.XtraBars
 		{
 			foreach (var view in views.ToList()) UpdateView(view);
 		}
-
 	}
 
 	public class BarButtonItem : BarItem
@@ -405,14 +404,9 @@ namespace DevExpress.XtraBars.Ribbon
 		}
 	}
 
-	public class GalleryItemCollection : Collection<GalleryItem>
+	public class GalleryItemCollection : ItemCollection<GalleryItem>
 	{
 		internal GalleryItemGroup Group { get; set; }
-
-		public void AddRange(GalleryItem[] items)
-		{
-			foreach (var i in items) Add(i);
-		}
 
 		protected override void InsertItem(int index, GalleryItem item)
 		{
@@ -438,14 +432,9 @@ namespace DevExpress.XtraBars.Ribbon
 		}
 	}
 
-	public class GalleryItemGroupCollection : Collection<GalleryItemGroup>
+	public class GalleryItemGroupCollection : ItemCollection<GalleryItemGroup>
 	{
 		internal RibbonGallery Gallery { get; set; }
-
-		public void AddRange(GalleryItemGroup[] groups)
-		{
-			foreach (var g in groups) Add(g);
-		}
 
 		protected override void InsertItem(int index, GalleryItemGroup item)
 		{
@@ -552,12 +541,8 @@ namespace DevExpress.XtraBars.Ribbon
 		public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
 	}
 
-	public class RibbonPageGroupCollection : Collection<RibbonPageGroup>
+	public class RibbonPageGroupCollection : ItemCollection<RibbonPageGroup>
 	{
-		public void AddRange(RibbonPageGroup[] groups)
-		{
-			foreach (var g in groups) Add(g);
-		}
 	}
 
 	public class RibbonPage : Component
@@ -584,14 +569,9 @@ namespace DevExpress.XtraBars.Ribbon
 		}
 	}
 
-	public class RibbonPageCollection : Collection<RibbonPage>
+	public class RibbonPageCollection : ItemCollection<RibbonPage>
 	{
 		internal RibbonControl Ribbon { get; set; }
-
-		public void AddRange(RibbonPage[] pages)
-		{
-			foreach (var p in pages) Add(p);
-		}
 
 		protected override void InsertItem(int index, RibbonPage item)
 		{
@@ -610,15 +590,11 @@ namespace DevExpress.XtraBars.Ribbon
 		public RibbonPageCollection Pages { get; }
 	}
 
-	public class RibbonPageCategoryCollection : Collection<RibbonPageCategory>
+	public class RibbonPageCategoryCollection : ItemCollection<RibbonPageCategory>
 	{
-		public void AddRange(RibbonPageCategory[] categories)
-		{
-			foreach (var c in categories) Add(c);
-		}
 	}
 
-	public class BarItemCollection : Collection<BarItem>
+	public class BarItemCollection : ItemCollection<BarItem>
 	{
 		internal RibbonControl Ribbon { get; set; }
 
@@ -627,27 +603,14 @@ namespace DevExpress.XtraBars.Ribbon
 			base.InsertItem(index, item);
 			item.Ribbon = Ribbon;
 		}
-
-		public void AddRange(BarItem[] items)
-		{
-			foreach (var i in items) Add(i);
-		}
 	}
 
-	public class RepositoryItemCollection : Collection<RepositoryItem>
+	public class RepositoryItemCollection : ItemCollection<RepositoryItem>
 	{
-		public void AddRange(RepositoryItem[] items)
-		{
-			foreach (var i in items) Add(i);
-		}
 	}
 
-	public class BarManagerCategoryCollection : Collection<BarManagerCategory>
+	public class BarManagerCategoryCollection : ItemCollection<BarManagerCategory>
 	{
-		public void AddRange(BarManagerCategory[] categories)
-		{
-			foreach (var c in categories) Add(c);
-		}
 	}
 
 	public class RibbonQuickAccessToolbar

@@ -44,12 +44,8 @@ namespace DevExpress.XtraGrid
 		}
 	}
 
-	public class GridGroupSummaryItemCollection : Collection<GridSummaryItem>
+	public class GridGroupSummaryItemCollection : ItemCollection<GridSummaryItem>
 	{
-		public void AddRange(GridSummaryItem[] items)
-		{
-			foreach (var i in items) Add(i);
-		}
 	}
 
 	public class EmbeddedNavigator
@@ -57,12 +53,8 @@ namespace DevExpress.XtraGrid
 		public Padding Margin { get; set; }
 	}
 
-	public class ViewRepositoryCollection : Collection<BaseView>
+	public class ViewRepositoryCollection : ItemCollection<BaseView>
 	{
-		public void AddRange(BaseView[] views)
-		{
-			foreach (var v in views) Add(v);
-		}
 	}
 
 	/// <summary>
@@ -325,17 +317,12 @@ namespace DevExpress.XtraGrid.Columns
 		}
 	}
 
-	public class GridColumnCollection : Collection<GridColumn>
+	public class GridColumnCollection : ItemCollection<GridColumn>
 	{
 		readonly ColumnView view;
 		internal GridColumnCollection(ColumnView view) { this.view = view; }
 
 		public GridColumn this[string name] => this.FirstOrDefault(c => c.Name == name) ?? this.FirstOrDefault(c => c.FieldName == name);
-
-		public void AddRange(GridColumn[] columns)
-		{
-			foreach (var c in columns) Add(c);
-		}
 
 		public GridColumn AddVisible(string fieldName)
 		{

@@ -193,15 +193,10 @@ namespace DevExpress.XtraLayout
 	public class SplitterItem : BaseLayoutItem { }
 	public class SimpleSeparator : BaseLayoutItem { }
 
-	public class LayoutGroupItemCollection : Collection<BaseLayoutItem>
+	public class LayoutGroupItemCollection : ItemCollection<BaseLayoutItem>
 	{
 		readonly LayoutControlGroup group;
 		internal LayoutGroupItemCollection(LayoutControlGroup group) { this.group = group; }
-
-		public void AddRange(BaseLayoutItem[] items)
-		{
-			foreach (var i in items) Add(i);
-		}
 
 		protected override void InsertItem(int index, BaseLayoutItem item)
 		{

@@ -45,12 +45,8 @@ namespace DevExpress.XtraEditors.Controls
 		public object Tag { get; set; }
 	}
 
-	public class EditorButtonCollection : Collection<EditorButton>
+	public class EditorButtonCollection : ItemCollection<EditorButton>
 	{
-		public void AddRange(EditorButton[] buttons)
-		{
-			foreach (var b in buttons) Add(b);
-		}
 	}
 
 	public class ButtonPressedEventArgs : EventArgs
@@ -139,12 +135,8 @@ namespace DevExpress.XtraEditors.Controls
 		public string Caption { get; }
 	}
 
-	public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>
+	public class LookUpColumnInfoCollection : ItemCollection<LookUpColumnInfo>
 	{
-		public void AddRange(LookUpColumnInfo[] columns)
-		{
-			foreach (var c in columns) Add(c);
-		}
 	}
 
 	/// <summary>Mask settings given by name, as the designer sets them.</summary>

@@ -77,6 +77,15 @@ namespace DevExpress.Utils
 		public AppearanceObject Disabled { get; } = new AppearanceObject();
 	}
 
+	/// <summary>A collection the designer fills with AddRange.</summary>
+	public class ItemCollection<T> : Collection<T>
+	{
+		public void AddRange(IEnumerable<T> items)
+		{
+			foreach (var item in items) Add(item);
+		}
+	}
+
 	public class KeyShortcut
 	{
 		public KeyShortcut(Keys key) { Key = key; }
