@@ -629,9 +629,12 @@ namespace DevExpress.XtraGrid.Views.Base
 				var list = GridControl.List;
 				shown = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
 				var all = list == null ? new List<object>() : list.Cast<object>().ToList();
+				// Each row's place in the data source, found once for the display texts below.
+				sourceIndex = new Dictionary<object, int>();
+				for (var i = all.Count - 1; i >= 0; i--) if (all[i] != null) sourceIndex[all[i]] = i;
 				IEnumerable<object> result = all;
 				if (findText.Length > 0)
-					result = result.Where(r => shown.Any(c => (DisplayText(c, r, all.IndexOf(r)) ?? string.Empty)
+					result = result.Where(r => shown.Any(c => (DisplayText(c, r, SourceIndex(r)) ?? string.Empty)
 						.IndexOf(findText, StringComparison.CurrentCultureIgnoreCase) >= 0));
 				var order = Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex)
 					.Concat(Columns.Where(c => c.GroupIndex < 0 && c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex)).ToList();
@@ -646,7 +649,7 @@ namespace DevExpress.XtraGrid.Views.Base
 						: (descending ? sorted.ThenByDescending(key, ValueComparer.Instance) : sorted.ThenBy(key, ValueComparer.Instance));
 				}
 				rows = (sorted ?? result).ToList();
-				if (GridControl.MainView == this) Fill(all);
+				if (GridControl.MainView == this) Fill();
 			}
 			finally
 			{
@@ -656,7 +659,11 @@ namespace DevExpress.XtraGrid.Views.Base
 			SetFocus(index >= 0 ? index : rows.Count > 0 ? 0 : int.MinValue, true);
 		}
 
-		void Fill(List<object> all)
+		Dictionary<object, int> sourceIndex = new Dictionary<object, int>();
+
+		int SourceIndex(object row) => row != null && sourceIndex.TryGetValue(row, out var i) ? i : -1;
+
+		void Fill()
 		{
 			var table = GridControl.Table;
 			GridControl.Find.Visible = OptionsFind.AlwaysVisible && OptionsFind.AllowFindPanel;
@@ -680,7 +687,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			if (shown.Count > 0)
 				foreach (var row in rows)
 					table.Rows.Add(shown.Select(c => ReadValue(row, c.FieldName) is bool b && table.Columns[shown.IndexOf(c)] is DataGridViewCheckBoxColumn
-						? (object)b : DisplayText(c, row, all.IndexOf(row))).ToArray());
+						? (object)b : DisplayText(c, row, SourceIndex(row))).ToArray());
 			table.ResumeLayout();
 			if (!wired) Wire(table);
 		}
