@@ -148,6 +148,7 @@ namespace DevExpress.XtraBars
 			view.Enabled = Enabled;
 			view.Visible = Visible;
 			toolTip.SetToolTip(view, Hint ?? string.Empty);
+			foreach (Control part in view.Controls) toolTip.SetToolTip(part, Hint ?? string.Empty);
 		}
 
 		protected string CaptionText => Regex.Replace(Caption, "<[^>]*>", string.Empty);
@@ -272,8 +273,14 @@ namespace DevExpress.XtraBars
 	{
 		object editValue;
 		bool updating;
+		RepositoryItem edit;
 
-		public RepositoryItem Edit { get; set; }
+		/// <summary>The editor's properties; the combo box takes their back colour.</summary>
+		public RepositoryItem Edit
+		{
+			get => edit;
+			set { edit = value; value.Appearance.Changed += (s, e) => Refresh(); }
+		}
 		public int EditWidth { get; set; } = 150;
 		public event EventHandler EditValueChanged;
 
@@ -326,6 +333,8 @@ namespace DevExpress.XtraBars
 			base.UpdateView(view);
 			view.Controls[0].Text = CaptionText;
 			FillItems((ComboBox)view.Controls[1]);
+			var back = Edit?.Appearance.BackColor ?? Color.Empty;
+			view.Controls[1].BackColor = back.IsEmpty ? SystemColors.Window : back;
 		}
 	}
 

@@ -122,9 +122,19 @@ namespace DevExpress.XtraEditors
 
 		protected virtual void OnEditValueChanged()
 		{
-			// The bound value follows the editor at once, as the program reads it on any ribbon click.
-			foreach (Binding binding in DataBindings) binding.WriteValue();
+			// The bound value follows the editor at once, as the program reads it on any ribbon click;
+			// a value the data source already holds, as the binding pushes it in, is not written back.
+			foreach (Binding binding in DataBindings)
+				if (!Equals(SourceValue(binding), editValue is DBNull ? null : editValue)) binding.WriteValue();
 			EditValueChanged?.Invoke(this, EventArgs.Empty);
+		}
+
+		static object SourceValue(Binding binding)
+		{
+			var manager = binding.BindingManagerBase;
+			if (manager == null || manager.Count == 0) return null;
+			var item = manager.Current;
+			return TypeDescriptor.GetProperties(item)[binding.BindingMemberInfo.BindingField]?.GetValue(item);
 		}
 
 		void UpdateInner()
@@ -142,6 +152,8 @@ namespace DevExpress.XtraEditors
 			updating = true;
 			try { SetEditValue(value, false); }
 			finally { updating = false; }
+			// A handler may have cancelled or replaced the value during the call.
+			if (!Equals(editValue, value)) UpdateInner();
 		}
 
 		protected virtual void ShowValue(object value) { }
@@ -198,6 +210,9 @@ namespace DevExpress.XtraEditors
 			else
 				box = new TextBox { Multiline = Multiline, ScrollBars = Multiline ? ScrollBars.Vertical : ScrollBars.None, AcceptsReturn = Multiline };
 			box.TextChanged += (s, e) => UserChanged(mask != null ? box.Text.TrimEnd() : box.Text);
+			// Typing after a click fills a masked box from its first empty place.
+			if (box is MaskedTextBox masked)
+				masked.MouseUp += (s, e) => masked.SelectionStart = Math.Min(masked.SelectionStart, masked.MaskedTextProvider.LastAssignedPosition + 1);
 			SetInner(box);
 		}
 
@@ -448,13 +463,43 @@ namespace DevExpress.XtraEditors
 
 	public class LabelControl : Label
 	{
+		LabelAutoSizeMode autoSizeMode;
+
 		public LabelControl()
 		{
 			Appearance = new LabelAppearance(this);
 		}
 
 		public LabelAppearance Appearance { get; }
-		public LabelAutoSizeMode AutoSizeMode { get; set; }
+
+		public LabelAutoSizeMode AutoSizeMode
+		{
+			get => autoSizeMode;
+			set { autoSizeMode = value; FitText(); }
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			FitText();
+		}
+
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			FitText();
+		}
+
+		/// <summary>
+		/// Sizes the label to its text unless AutoSizeMode is None; a text wider than the room left
+		/// in its parent wraps onto more lines.
+		/// </summary>
+		void FitText()
+		{
+			if (autoSizeMode == LabelAutoSizeMode.None || Parent == null || !Visible) return;
+			var room = Math.Max(Width, Parent.ClientSize.Width - Left);
+			Size = TextRenderer.MeasureText(Text, Font, new Size(room, 0), TextFormatFlags.WordBreak);
+		}
 		public IStyleController StyleController { get; set; }
 		public bool AllowHtmlString { get; set; }
 

@@ -159,6 +159,9 @@ namespace DevExpress.XtraGrid
 			}
 			return base.ProcessDialogKey(keyData);
 		}
+
+		/// <summary>Enter, raised as the view's KeyDown, keeps the focused row.</summary>
+		protected override bool ProcessDataGridViewKey(KeyEventArgs e) => e.KeyCode == Keys.Return || base.ProcessDataGridViewKey(e);
 	}
 }
 
@@ -559,7 +562,8 @@ namespace DevExpress.XtraGrid.Views.Base
 		public override void SaveLayoutToXml(string xmlFile)
 		{
 			new XElement("Layout", Columns.Select(c => new XElement("Column",
-				new XAttribute("Name", c.Name ?? c.FieldName), new XAttribute("VisibleIndex", c.VisibleIndex), new XAttribute("Width", c.Width))))
+				new XAttribute("Name", c.Name ?? c.FieldName), new XAttribute("VisibleIndex", c.VisibleIndex), new XAttribute("Width", c.Width),
+				new XAttribute("SortOrder", c.SortOrder), new XAttribute("SortIndex", c.SortIndex), new XAttribute("GroupIndex", c.GroupIndex))))
 				.Save(xmlFile);
 		}
 
@@ -571,6 +575,9 @@ namespace DevExpress.XtraGrid.Views.Base
 				if (column == null) continue;
 				column.Width = (int)e.Attribute("Width");
 				column.VisibleIndex = (int)e.Attribute("VisibleIndex");
+				column.SortOrderSilently((ColumnSortOrder)Enum.Parse(typeof(ColumnSortOrder), (string)e.Attribute("SortOrder") ?? "None"));
+				column.SortIndex = (int?)e.Attribute("SortIndex") ?? 0;
+				column.GroupIndex = (int?)e.Attribute("GroupIndex") ?? -1;
 			}
 			RefreshRows();
 		}
@@ -611,8 +618,8 @@ namespace DevExpress.XtraGrid.Views.Base
 			{
 				Column = column,
 				Value = value,
-				DisplayText = value is DateTime d && d == DateTime.MinValue && column.DisplayFormat.FormatType == FormatType.DateTime
-					? column.DisplayFormat.GetDisplayText(d) : column.DisplayFormat.GetDisplayText(value),
+				// The date editor takes DateTime.MinValue as no date.
+				DisplayText = Equals(value, DateTime.MinValue) ? string.Empty : column.DisplayFormat.GetDisplayText(value),
 				ListSourceRowIndex = index
 			};
 			CustomColumnDisplayText?.Invoke(this, args);

@@ -59,10 +59,12 @@ namespace DevExpress.Utils
 		public static Font DefaultFont { get; set; } = Control.DefaultFont;
 		Font font;
 		public Font Font { get => font ?? DefaultFont; set => font = value; }
-		public Color BackColor { get; set; }
+		Color backColor;
+		public Color BackColor { get => backColor; set { backColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
 		public Color ForeColor { get; set; }
 		public Color BorderColor { get; set; }
 		public AppearanceOptions Options { get; } = new AppearanceOptions();
+		internal event EventHandler Changed;
 		public TextOptions TextOptions { get; } = new TextOptions();
 	}
 

@@ -27,6 +27,9 @@ namespace KeyManager.Tests
 					fill(uow);
 					uow.CommitChanges();
 				}
+			// Each test starts with the grids as designed, not as an earlier test left them.
+			var layouts = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Bonnel", "Layouts");
+			if (Directory.Exists(layouts)) Directory.Delete(layouts, true);
 			Settings.Default.DatabasePath = DbPath;
 			Settings.Default.PasswordRequiredQuestion = false;
 			Settings.Default.PasswordRequiredByDefault = false;

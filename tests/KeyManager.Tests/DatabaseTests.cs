@@ -96,6 +96,11 @@ namespace KeyManager.Tests
 					var clear = Ui.Field<SimpleButton>(form, "cmdClear");
 					txtPin.EditValue = pin == "0 0 0 0" ? "1 1 1 1" : "0 0 0 0";
 					clearEnabledOnWrongPin = clear.Enabled;
+					var box = Ui.All(txtPin).OfType<MaskedTextBox>().Single();
+					box.Text = string.Empty;
+					box.SelectionStart = 4;
+					Ui.Invoke(box, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 40, 5, 0));
+					Assert.Equal(0, box.SelectionStart);
 					txtPin.EditValue = pin;
 					Assert.True(clear.Enabled);
 					clear.PerformClick();

@@ -135,6 +135,8 @@ namespace KeyManager.Tests
 				pane.Single(c => (string)c.Tag == "PersonAlphabetical").Checked = true;
 				Ui.Pump(300);
 				Assert.Equal(new[] { "6", "5" }, Enumerable.Range(0, Keys(app).DataRowCount).Select(i => ((Key)Keys(app).GetRow(i)).UserId));
+				var table = Ui.All(Ui.Field<GridControl>(app.Module, "gridControlKeys")).OfType<DataGridView>().Single();
+				Assert.Equal("", table.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == "Mazání").Value);
 
 				var index = (GridView)Ui.Field<GridControl>(app.Module, "indexGridControl").MainView;
 				Assert.Equal(new[] { "Vše", "Registrace", "N" }, Enumerable.Range(0, index.DataRowCount).Select(i => ((AlphaIndex)index.GetRow(i)).Index));

@@ -108,17 +108,22 @@ namespace KeyManager.Tests
 			{
 				var grid = (GridView)Ui.Field<DevExpress.XtraGrid.GridControl>(app.Module, "gridControlPersons").MainView;
 				grid.FocusedRowHandle = grid.LocateByValue("LastName", "Novák");
-				string reverted = null;
+				string reverted = null, mobile = null;
+				Exception revertError = null;
 				app.Click("bbiEditPerson", form =>
 				{
 					Fill(form, "txtLastName", "Dvořák");
-					Ui.Field<DevExpress.XtraBars.BarItem>(form, "bbiRevertChanges").PerformClick();
+					Fill(form, "txtMobile", "777");
+					revertError = Record.Exception(() => Ui.Field<DevExpress.XtraBars.BarItem>(form, "bbiRevertChanges").PerformClick());
 					reverted = (string)Ui.Field<BaseEdit>(form, "txtLastName").EditValue;
+					mobile = Ui.Field<BaseEdit>(form, "txtMobile").Text;
 					Ui.Field<DevExpress.XtraBars.BarItem>(form, "bbiClearLog").PerformClick();
 					Save(form);
 				}, Dialogs.Answer(DialogResult.Yes));
 
+				Assert.Null(revertError);
 				Assert.Equal("Novák", reverted);
+				Assert.Equal("", mobile);
 				Assert.Empty(App.Query(uow => new XPCollection<Person>(uow).Single(p => p.LastName == "Novák").Logs.ToList()));
 			}
 		}

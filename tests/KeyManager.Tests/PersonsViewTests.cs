@@ -36,6 +36,9 @@ namespace KeyManager.Tests
 				pane.Single(c => (string)c.Tag == "PersonAlphabetical").Checked = true;
 				Ui.Pump(300);
 				Assert.Equal(new[] { "Adam", "Černá", "Registrace klíčů", "Zeman" }, LastNames(Persons(app)));
+				var box = Ui.All(pane.Single(c => (string)c.Tag == "PersonAlphabetical")).OfType<CheckBox>().Single();
+				Ui.Invoke(box, "OnClick", System.EventArgs.Empty);
+				Assert.True(box.Checked);
 
 				var galleryButton = Ui.All(app.Form).OfType<CheckBox>().Single(c => c.Text == "Podle adresy");
 				Ui.Invoke(galleryButton, "OnClick", System.EventArgs.Empty);

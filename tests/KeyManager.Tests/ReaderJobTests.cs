@@ -38,6 +38,7 @@ namespace KeyManager.Tests
 			using (var app = new App(PersonWithKey))
 			{
 				Connect(app, reader);
+				Assert.Equal(System.Drawing.Color.LightGreen, Ui.All(app.Form).OfType<System.Windows.Forms.ComboBox>().Single(c => Equals(c.SelectedItem, reader.Port)).BackColor);
 				reader.Type("key normal 0x60");
 				Ui.Pump(1500, () => app.Item<BarStaticItem>("bsiStatus").Caption.Contains("'6'"));
 				Assert.Equal("Novák", ((Person)Grid(app, "gridControlPersons").GetFocusedRow()).LastName);
