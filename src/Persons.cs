@@ -146,7 +146,7 @@ namespace KeyManager
 
                     question += "Opravdu chcete odstranit vybranou osobu?";
 
-                    if (Question.Show(OwnerForm, question) == DialogResult.No) return;
+                    if (Question.Show(OwnerForm, question) != DialogResult.Yes) return;
 
                     // Změna vlastníka klíčů, které se budou spárovat na registracní osobu
                     if (CurrentPerson.Keys.Count > 0)
@@ -188,7 +188,7 @@ namespace KeyManager
                         question += "chcete klíč odstranit bez předchozího naprogramování na mazací klíč?";
                     }
 
-                    if (Question.Show(OwnerForm, question) == DialogResult.No) return;
+                    if (Question.Show(OwnerForm, question) != DialogResult.Yes) return;
 
                     // Uchování kopie ID klíče
                     var userId = CurrentKey.UserId;

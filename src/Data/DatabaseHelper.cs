@@ -12,17 +12,26 @@ namespace KeyManager.Data
 		/// </summary>
 		public static void Connect(string connectionString, AutoCreateOption autoCreateOption)
 		{
+			// The open database stays in use until the new one has answered its first query.
 			var layer = XpoDefault.GetDataLayer(connectionString, autoCreateOption);
-			XpoDefault.DataLayer?.Dispose();
-			XpoDefault.DataLayer = layer;
-			using (var uow = new UnitOfWork())
+			try
 			{
-				if (uow.FindObject<Person>(CriteriaOperator.Parse("IsRegistration=?", true)) == null)
+				using (var uow = new UnitOfWork(layer))
 				{
-					new Person(uow) { FirstName = string.Empty, LastName = "Registrace klíčů", IsRegistration = true };
-					uow.CommitChanges();
+					if (uow.FindObject<Person>(CriteriaOperator.Parse("IsRegistration=?", true)) == null)
+					{
+						new Person(uow) { FirstName = string.Empty, LastName = "Registrace klíčů", IsRegistration = true };
+						uow.CommitChanges();
+					}
 				}
 			}
+			catch
+			{
+				layer.Dispose();
+				throw;
+			}
+			XpoDefault.DataLayer?.Dispose();
+			XpoDefault.DataLayer = layer;
 		}
 
 		/// <summary>

@@ -53,6 +53,11 @@ namespace KeyManager.Tests
 				app.Click("bbiDatabaseOpen", ChooseFile(other));
 				Assert.Equal(Path.GetFileName(other), Status(app));
 				Assert.Equal(2, Persons(app));
+
+				File.WriteAllText(created, "not a database");
+				app.Click("bbiDatabaseOpen", ChooseFile(created), Dialogs.Click("OK"));
+				Assert.Equal(Path.GetFileName(other), Status(app));
+				Assert.Equal(2, App.Query(uow => new XPCollection<Person>(uow).Count));
 			}
 			File.Delete(created);
 		}

@@ -84,6 +84,10 @@ namespace KeyManager.Tests
 			{
 				var grid = (GridView)Ui.Field<DevExpress.XtraGrid.GridControl>(app.Module, "gridControlPersons").MainView;
 				grid.FocusedRowHandle = grid.LocateByValue("LastName", "Novák");
+				app.Click("bbiDeleteKey", Dialogs.Click("Cancel"));
+				app.Click("bbiDeletePerson", Dialogs.Click("Cancel"));
+				Assert.Equal(2, App.Query(uow => new XPCollection<Key>(uow).Count));
+				Assert.Equal(2, grid.DataRowCount);
 
 				var dialogs = app.Click("bbiDeletePerson", Dialogs.Answer(DialogResult.Yes));
 
