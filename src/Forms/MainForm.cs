@@ -269,6 +269,7 @@ namespace KeyManager.Forms
 
         private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            DisconnectReader();
             if (DevExpress.Xpo.XpoDefault.DataLayer != null)
             {
                 DatabaseHelper.PurgeDeletedObjects();

@@ -3,11 +3,14 @@
  * the modem-line requests (RTS, DTR) that Mono's SerialPort makes when it opens a port. Loaded
  * with LD_PRELOAD, this library lets those requests succeed, as they would on a real line, and
  * makes a read from a line whose other end is gone fail as it does when a reader is unplugged
- * (a pseudo-terminal reports the end of the stream instead).
+ * (a pseudo-terminal reports the end of the stream instead). A closed terminal line ends a read
+ * still waiting on it, as a real serial line does, rather than handing its number on to the next
+ * port opened.
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
+#include <fcntl.h>
 #include <stdarg.h>
 #include <sys/ioctl.h>
 #include <sys/stat.h>
@@ -56,4 +59,27 @@ ssize_t read(int fd, void *buf, size_t count)
 		return -1;
 	}
 	return result;
+}
+
+/*
+ * A closed terminal line keeps its number, now holding /dev/null: a read still waiting on it ends
+ * with no data, as it does on a real line that is closed, instead of taking the bytes of the next
+ * port or file that would get the number.
+ */
+int close(int fd)
+{
+	static int (*real_close)(int);
+	int null_fd;
+
+	if (!real_close)
+		real_close = (int (*)(int))dlsym(RTLD_NEXT, "close");
+	if (isatty(fd)) {
+		null_fd = open("/dev/null", O_RDWR);
+		if (null_fd >= 0) {
+			dup2(null_fd, fd);
+			real_close(null_fd);
+			return 0;
+		}
+	}
+	return real_close(fd);
 }

@@ -44,6 +44,22 @@ namespace KeyManager.Tests
 				Assert.Equal("Novák", ((Person)Grid(app, "gridControlPersons").GetFocusedRow()).LastName);
 				Assert.Equal("6", ((Key)Grid(app, "gridControlKeys").GetFocusedRow()).UserId);
 
+				// Every key laid after a reconnect arrives, with no message.
+				using (var unexpected = new Dialogs(Enumerable.Repeat(Dialogs.Click("OK"), 20).ToArray()))
+				{
+					for (var i = 0; i < 8; i++)
+					{
+						reader.Type("remove");
+						Ui.Pump(1500, () => !app.Item<BarStaticItem>("bsiStatus").Caption.Contains("'6'"));
+						app.Click("bbiKeyReaderDisconnect");
+						Connect(app, reader);
+						reader.Type("key normal 0x60");
+						Ui.Pump(1500, () => app.Item<BarStaticItem>("bsiStatus").Caption.Contains("'6'"));
+						Assert.Contains("'6'", app.Item<BarStaticItem>("bsiStatus").Caption);
+					}
+					Assert.Empty(unexpected.Texts);
+				}
+
 				var persons = Grid(app, "gridControlPersons");
 				persons.FocusedRowHandle = persons.LocateByValue("LastName", "Adamová");
 				using (var dialogs = new Dialogs(Dialogs.Click("Ano"), form =>
@@ -62,6 +78,11 @@ namespace KeyManager.Tests
 				Assert.Equal(Serial.KeyType.Master, key.Type);
 				Assert.Equal(3, key.PrjNumber);
 				Assert.Equal("Adamová", App.Query(uow => uow.FindObject<Key>(CriteriaOperator.Parse("InternalId=?", 0x99)).Person.LastName));
+
+				// Exit closes the reader's port, whose waiting read would keep the program running.
+				var connected = Ui.Field<Serial.KeyManagerReader>(app.Form, "keyReader");
+				app.Click("bbiFileExit");
+				Assert.False(connected.IsOpen);
 			}
 		}
 
