@@ -70,7 +70,7 @@ namespace DevExpress.XtraGrid
 
 		public GridControl()
 		{
-			Table = new GridTable(this) { Dock = DockStyle.Fill };
+			Table = new GridTable { Dock = DockStyle.Fill };
 			Find = new FindControl(this) { Dock = DockStyle.Top, Visible = false };
 			Controls.Add(Table);
 			Controls.Add(Find);
@@ -129,14 +129,11 @@ namespace DevExpress.XtraGrid
 		}
 	}
 
-	/// <summary>The DataGridView that draws the rows; Enter is passed to the view's KeyDown.</summary>
+	/// <summary>The DataGridView that draws the rows; its KeyDown, Enter too, is the view's KeyDown.</summary>
 	internal class GridTable : DataGridView
 	{
-		readonly GridControl grid;
-
-		public GridTable(GridControl grid)
+		public GridTable()
 		{
-			this.grid = grid;
 			ReadOnly = false;
 			AllowUserToAddRows = false;
 			AllowUserToDeleteRows = false;
@@ -147,17 +144,6 @@ namespace DevExpress.XtraGrid
 			AutoGenerateColumns = false;
 			BackgroundColor = SystemColors.Window;
 			EditMode = DataGridViewEditMode.EditProgrammatically;
-		}
-
-		protected override bool ProcessDialogKey(Keys keyData)
-		{
-			if (keyData == Keys.Return)
-			{
-				var e = new KeyEventArgs(keyData);
-				(grid.MainView as ColumnView)?.RaiseKeyDown(e);
-				return true;
-			}
-			return base.ProcessDialogKey(keyData);
 		}
 
 		/// <summary>Enter, raised as the view's KeyDown, keeps the focused row.</summary>
@@ -581,8 +567,6 @@ namespace DevExpress.XtraGrid.Views.Base
 			}
 			RefreshRows();
 		}
-
-		internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
 
 		internal void TakeFindTextFrom(ColumnView previous)
 		{
