@@ -595,19 +595,26 @@ namespace DevExpress.XtraEditors
 
 	public static class XtraMessageBox
 	{
+		/// <summary>Shown on the box below, with its icon and Czech captions; it answers only with its buttons.</summary>
 		public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
-			=> MessageBox.Show(owner, text, caption, buttons, icon);
+			=> Show(new XtraMessageBoxArgs(owner, text, caption, Results(buttons), SystemIcon(icon), null, 0, DefaultBoolean.Default, MessageBeepSound.None));
 
 		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
-			=> MessageBox.Show(text, caption, buttons, icon);
+			=> Show(null, text, caption, buttons, icon);
 
-		/// <summary>A message box with the given buttons and, when asked for, the "do not show again" box.</summary>
+		/// <summary>
+		/// A message box with the given buttons and, when asked for, the "do not show again" box. Escape and
+		/// the close box answer Cancel, or the only button; a box without either has neither.
+		/// </summary>
 		public static DialogResult Show(XtraMessageBoxArgs args)
 		{
 			using (var form = new Form { Text = args.Caption, FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, StartPosition = FormStartPosition.CenterParent, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, ShowInTaskbar = false })
 			{
 				var layout = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(12) };
-				layout.Controls.Add(new Label { Text = args.Text, AutoSize = true, MaximumSize = new Size(520, 0) });
+				var message = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
+				if (args.Icon != null) message.Controls.Add(new PictureBox { Image = args.Icon.ToBitmap(), SizeMode = PictureBoxSizeMode.AutoSize });
+				message.Controls.Add(new Label { Text = args.Text, AutoSize = true, MaximumSize = new Size(520, 0) });
+				layout.Controls.Add(message);
 				var check = new CheckBox { Text = args.DoNotShowAgainCheckBoxText, AutoSize = true, Visible = args.DoNotShowAgainCheckBoxVisible };
 				layout.Controls.Add(check);
 				var buttons = new FlowLayoutPanel { FlowDirection = FlowDirection.LeftToRight, AutoSize = true };
@@ -616,9 +623,28 @@ namespace DevExpress.XtraEditors
 				layout.Controls.Add(buttons);
 				form.Controls.Add(layout);
 				if (buttons.Controls.Count > args.DefaultButtonIndex) form.AcceptButton = (Button)buttons.Controls[args.DefaultButtonIndex];
+				var escape = args.Buttons.Contains(DialogResult.Cancel) ? DialogResult.Cancel : args.Buttons.Length == 1 ? args.Buttons[0] : DialogResult.None;
+				form.CancelButton = buttons.Controls.Cast<Button>().FirstOrDefault(b => b.DialogResult == escape);
+				form.ControlBox = form.CancelButton != null;
+				form.FormClosing += (s, e) => e.Cancel = form.CancelButton == null && !args.Buttons.Contains(form.DialogResult);
 				var answer = form.ShowDialog(args.Owner);
 				args.RaiseClosed(!check.Checked);
-				return answer;
+				return args.Buttons.Contains(answer) ? answer : escape;
+			}
+		}
+
+		static DialogResult[] Results(MessageBoxButtons buttons)
+			=> Regex.Matches(buttons.ToString(), "OK|[A-Z][a-z]+").Cast<Match>().Select(m => (DialogResult)Enum.Parse(typeof(DialogResult), m.Value)).ToArray();
+
+		static Icon SystemIcon(MessageBoxIcon icon)
+		{
+			switch (icon)
+			{
+				case MessageBoxIcon.Error: return SystemIcons.Error;
+				case MessageBoxIcon.Exclamation: return SystemIcons.Exclamation;
+				case MessageBoxIcon.Information: return SystemIcons.Information;
+				case MessageBoxIcon.Question: return SystemIcons.Question;
+				default: return null;
 			}
 		}
 

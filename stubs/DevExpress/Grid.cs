@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress grid: a GridControl shows its MainView's visible columns of the
-// DataSource rows in a WinForms DataGridView, with a find box, sorting (grouping is shown as
-// sorting by the grouped column), focus events and layouts kept in an XML file.
+// DataSource rows in a WinForms DataGridView, with a find box, sorting on a header click (grouping is
+// shown as sorting by the grouped column), focus events and layouts kept in an XML file.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -670,10 +670,11 @@ namespace DevExpress.XtraGrid.Views.Base
 				DataGridViewColumn column = isBool ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
 				column.HeaderText = c.Caption;
 				column.Width = Math.Max(c.Width, Math.Max(c.MinWidth, 20));
-				column.SortMode = DataGridViewColumnSortMode.NotSortable;
+				column.SortMode = DataGridViewColumnSortMode.Programmatic;
 				column.Tag = c;
 				column.ReadOnly = !(isBool && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly);
 				table.Columns.Add(column);
+				column.HeaderCell.SortGlyphDirection = (SortOrder)c.SortOrder;
 			}
 			if (shown.Count > 0)
 				foreach (var row in rows)
@@ -696,6 +697,15 @@ namespace DevExpress.XtraGrid.Views.Base
 			table.CellMouseClick += (s, e) => { if (GridControl?.MainView == this && e.RowIndex >= 0) OnRowClick(e, 1); };
 			table.CellMouseDoubleClick += (s, e) => { if (GridControl?.MainView == this && e.RowIndex >= 0) OnRowClick(e, 2); };
 			table.KeyDown += (s, e) => { if (GridControl?.MainView == this) KeyDown?.Invoke(this, e); };
+			// A header click sorts by its column, ascending, then descending; grouping stays.
+			table.ColumnHeaderMouseClick += (s, e) =>
+			{
+				var column = (GridColumn)table.Columns[e.ColumnIndex].Tag;
+				if (GridControl?.MainView != this || e.Button != MouseButtons.Left || column.OptionsColumn.AllowSort == DefaultBoolean.False) return;
+				var order = column.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
+				foreach (var c in Columns.Where(c => c.GroupIndex < 0)) c.SortOrderSilently(ColumnSortOrder.None);
+				column.SortOrder = order;
+			};
 			table.CellContentClick += (s, e) =>
 			{
 				if (GridControl?.MainView != this || e.RowIndex < 0 || e.ColumnIndex < 0) return;

@@ -33,6 +33,7 @@ namespace DevExpress.XtraWizard
 		}
 
 		internal virtual string Introduction => null;
+		internal virtual string Proceed => null;
 	}
 
 	public class WizardPage : BaseWizardPage { }
@@ -42,6 +43,7 @@ namespace DevExpress.XtraWizard
 		public string IntroductionText { get; set; }
 		public string ProceedText { get; set; }
 		internal override string Introduction => IntroductionText;
+		internal override string Proceed => ProceedText;
 	}
 
 	public class CompletionWizardPage : BaseWizardPage
@@ -49,6 +51,7 @@ namespace DevExpress.XtraWizard
 		public string FinishText { get; set; }
 		public string ProceedText { get; set; }
 		internal override string Introduction => FinishText;
+		internal override string Proceed => ProceedText;
 	}
 
 	public class WizardPageCollection : Collection<BaseWizardPage>
@@ -133,6 +136,7 @@ namespace DevExpress.XtraWizard
 		readonly Label title = new Label { Dock = DockStyle.Top, Height = 26, Font = new Font(Control.DefaultFont.FontFamily, 11F, FontStyle.Bold), Padding = new Padding(8, 4, 0, 0) };
 		readonly Label description = new Label { Dock = DockStyle.Top, Height = 36, Padding = new Padding(8, 2, 8, 0) };
 		readonly Label introduction = new Label { Dock = DockStyle.Top, AutoSize = false, Height = 60, Padding = new Padding(8, 4, 8, 0) };
+		readonly Label proceed = new Label { Dock = DockStyle.Bottom, Height = 24, Padding = new Padding(8, 4, 8, 0) };
 		readonly FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(4) };
 		readonly Button prev = new Button { Name = "PrevButton", AutoSize = true, FlatStyle = FlatStyle.System };
 		readonly Button next = new Button { Name = "NextButton", AutoSize = true, FlatStyle = FlatStyle.System };
@@ -150,6 +154,7 @@ namespace DevExpress.XtraWizard
 			Controls.Add(introduction);
 			Controls.Add(description);
 			Controls.Add(title);
+			Controls.Add(proceed);
 			Controls.Add(bar);
 			prev.Click += (s, e) => Back();
 			next.Click += (s, e) => Next();
@@ -218,6 +223,8 @@ namespace DevExpress.XtraWizard
 			description.Text = page.DescriptionText;
 			introduction.Text = page.Introduction;
 			introduction.Visible = !string.IsNullOrEmpty(page.Introduction);
+			proceed.Text = page.Proceed;
+			proceed.Visible = !string.IsNullOrEmpty(page.Proceed);
 			prev.Text = PreviousText;
 			next.Text = IsLastPage ? FinishText : NextText;
 			cancel.Text = CancelText;

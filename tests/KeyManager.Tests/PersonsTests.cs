@@ -84,8 +84,8 @@ namespace KeyManager.Tests
 			{
 				var grid = (GridView)Ui.Field<DevExpress.XtraGrid.GridControl>(app.Module, "gridControlPersons").MainView;
 				grid.FocusedRowHandle = grid.LocateByValue("LastName", "Novák");
-				app.Click("bbiDeleteKey", Dialogs.Click("Cancel"));
-				app.Click("bbiDeletePerson", Dialogs.Click("Cancel"));
+				app.Click("bbiDeleteKey", Dialogs.Answer(DialogResult.Cancel));
+				app.Click("bbiDeletePerson", Dialogs.Answer(DialogResult.Cancel));
 				Assert.Equal(2, App.Query(uow => new XPCollection<Key>(uow).Count));
 				Assert.Equal(2, grid.DataRowCount);
 
