@@ -78,13 +78,13 @@ namespace KeyManager {
                 if(control is GridControl gridControl) {
                     ((EditorContainer)gridControl).MenuManager = manager;
 
-                    break;
+                    continue;
                 }
 
                 if(control is BaseEdit baseEdit) {
                     baseEdit.MenuManager = manager;
 
-                    break;
+                    continue;
                 }
 
                 SetMenuManager(control.Controls, manager);

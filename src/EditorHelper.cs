@@ -18,8 +18,8 @@ namespace KeyManager {
             };
 			edit.Items.Add(new ImageComboBoxItem(GetPrefixNameByPersonPrefix(PersonPrefix.None), PersonPrefix.None, 0));
 			edit.Items.Add(new ImageComboBoxItem(GetPrefixNameByPersonPrefix(PersonPrefix.Mr), PersonPrefix.Mr, 1));
-            edit.Items.Add(new ImageComboBoxItem(GetPrefixNameByPersonPrefix(PersonPrefix.Miss), PersonPrefix.Miss, 3));
-            edit.Items.Add(new ImageComboBoxItem(GetPrefixNameByPersonPrefix(PersonPrefix.Mrs), PersonPrefix.Mrs, 4));
+            edit.Items.Add(new ImageComboBoxItem(GetPrefixNameByPersonPrefix(PersonPrefix.Miss), PersonPrefix.Miss, 2));
+            edit.Items.Add(new ImageComboBoxItem(GetPrefixNameByPersonPrefix(PersonPrefix.Mrs), PersonPrefix.Mrs, 3));
 
 			edit.SmallImages = svgImageCollection;
         }
@@ -87,7 +87,7 @@ namespace KeyManager {
 		}
 
         public static bool IsNullOrEmpty(object value) {
-            return value != null && value.ToString() != string.Empty;
+            return value == null || value.ToString() == string.Empty;
         }
     }
 }

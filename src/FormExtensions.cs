@@ -34,7 +34,7 @@ namespace KeyManager {
             string locationKey = form.Name + "Location";
             System.Drawing.Point location = (System.Drawing.Point)settings[locationKey];
 
-            if((location.X != 0) && (location.Y != 0)) {
+            if((location.X != 0) || (location.Y != 0)) {
                 form.Location = location;
             }
 

@@ -13,10 +13,11 @@ using Application = System.Windows.Forms.Application;
 
 namespace KeyManager {
     public class GridHelper {
-        public static void GetChildDataRowHandles(GridView view, int rowHandle, List<Message> list) {
+        public static void GetChildDataRowHandles(GridView view, int rowHandle, List<int> list) {
             for(int i = 0; i < view.GetChildRowCount(rowHandle); i++) {
                 int childRowHandle = view.GetChildRowHandle(rowHandle, i);
-                GetChildDataRowHandles(view, childRowHandle, list);
+                if(view.IsGroupRow(childRowHandle)) GetChildDataRowHandles(view, childRowHandle, list);
+                else list.Add(childRowHandle);
             }
         }
 

@@ -524,6 +524,7 @@ namespace KeyManager
       StringFormat drawFormat = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
       e.Graphics.DrawString("K dispozici nejsou žádné záznamy klíčů.", e.Appearance.Font, SystemBrushes.ControlDark,
                             new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), drawFormat);
+      drawFormat.Dispose();
       e.Handled = true;
     }
 

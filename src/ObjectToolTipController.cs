@@ -94,6 +94,9 @@ namespace KeyManager
 		{
 			if (disposing)
 			{
+				this.parent.Disposed -= Control_Disposed;
+				this.parent.MouseDown -= Control_MouseDown;
+				this.parent.MouseLeave -= Parent_MouseLeave;
 				this.controller.Dispose();
 			}
 		}

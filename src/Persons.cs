@@ -433,6 +433,7 @@ namespace KeyManager
             StringFormat f = new StringFormat();
             f.LineAlignment = f.Alignment = StringAlignment.Center;
             e.Graphics.DrawString("K dispozici nejsou žádné záznamy osob.", e.Appearance.Font, SystemBrushes.ControlDark, new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), f);
+            f.Dispose();
             e.Handled = true;
         }
 
@@ -442,6 +443,7 @@ namespace KeyManager
             StringFormat f = new StringFormat();
             f.LineAlignment = f.Alignment = StringAlignment.Center;
             e.Graphics.DrawString("K vybrané osobě nejsou k dispozici žádné záznamy klíčů.", e.Appearance.Font, SystemBrushes.ControlDark, new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), f);
+            f.Dispose();
             e.Handled = true;
         }
 
@@ -629,7 +631,7 @@ namespace KeyManager
             else
             {
                 // Nastavení záznamu osoby a klíče
-                gridViewPersons.FocusedRowHandle = gridViewPersons.LocateByValue("Oid", dbKey.Person.Oid);
+                gridViewPersons.FocusedRowHandle = gridViewPersons.LocateByValue("Oid", dbKey.Person?.Oid);
                 gridViewKeys.FocusedRowHandle = gridViewKeys.LocateByValue("Oid", dbKey.Oid);
                 gridViewKeys.Focus();
                 OwnerForm.ShowStatusMessage("Byl detekován existující klíč '" + dbKey.UserId + "' přidělený vybrané osobě.", StatusImage.Information);
@@ -1439,7 +1441,7 @@ namespace KeyManager
    this.layoutView.GridControl = this.gridControlPersons;
    this.layoutView.Name = "layoutView";
    this.layoutView.OptionsFind.AlwaysVisible = true;
-   this.layoutView.OptionsFind.FindFilterColumns = "Name;Email;Address;Phone";
+   this.layoutView.OptionsFind.FindFilterColumns = "FirstName;LastName;Email;Address;Phone";
    this.layoutView.OptionsMultiRecordMode.MultiColumnScrollBarOrientation = DevExpress.XtraGrid.Views.Layout.ScrollBarOrientation.Horizontal;
    this.layoutView.OptionsView.ContentAlignment = System.Drawing.ContentAlignment.TopLeft;
    this.layoutView.OptionsView.ShowCardCaption = false;

@@ -41,7 +41,7 @@ namespace KeyManager.Forms
             // Replaces the designer's placeholder text before the PIN is built.
             lblPin.Text = string.Empty;
             for (int i = 0; i < 4; i++)
-                lblPin.Text += rnd.Next(0, 9) + " ";
+                lblPin.Text += rnd.Next(0, 10) + " ";
             // Drops the trailing space left by the loop so the text matches the masked input. For
             // example, "3 0 7 1 " becomes "3 0 7 1".
             lblPin.Text = lblPin.Text.TrimEnd(' ');

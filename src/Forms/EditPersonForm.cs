@@ -118,6 +118,7 @@ namespace KeyManager.Forms
         /// </summary>
         private void Reload()
         {
+            unitOfWork?.Dispose();
             unitOfWork = new UnitOfWork();
             Person person;
             if (personOid != null)
@@ -256,7 +257,8 @@ namespace KeyManager.Forms
                     // errors shown.
                     if (validationProvider.Validate())
                     {
-                        try { unitOfWork.CommitChanges(); } catch { }
+                        // A failed commit is shown and the form stays open with the edits.
+                        try { unitOfWork.CommitChanges(); } catch (Exception ex) { Error.Show(this, ex.Message); break; }
                         // personOid is read after the commit so that a new person's Oid is
                         // available to the owner.
                         personOid = Person.Oid;
@@ -443,6 +445,7 @@ namespace KeyManager.Forms
             {
                 components.Dispose();
             }
+            if (disposing) unitOfWork?.Dispose();
             base.Dispose(disposing);
         }
 

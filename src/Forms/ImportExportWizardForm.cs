@@ -636,7 +636,7 @@ namespace KeyManager.Forms
         private List<ImportedAllData> allDatas = null;
 
         // Importované klíče
-        private BindingList<ImportedKey> keys = null;
+        private BindingList<ImportedKey> keys = new BindingList<ImportedKey>();
 
         // Počet neoznačených položek v tabulce s klíči
         private int unChecked = 0;
@@ -943,7 +943,7 @@ namespace KeyManager.Forms
         /// <param name="e">Parametry události</param>
         private void cmdLog_Click(object sender, EventArgs e)
         {
-            var form = new LoggerForm(logger);
+            using (var form = new LoggerForm(logger))
             form.ShowDialog();
         }
 
@@ -1138,6 +1138,8 @@ namespace KeyManager.Forms
                 }
 
                 gridControlItems.DataSource = keys;
+                // The box follows the keys, which are all checked again.
+                chkAllItems.Checked = true;
                 lblItemsCount.Text = $"Počet položek: {keys.Count}";
             }
             catch (Exception ex)
@@ -1197,8 +1199,15 @@ namespace KeyManager.Forms
                     }
                     else
                     {
+                        // Klíč může ve stávající databázi již existovat pouze pokud již došlo k importu osoby i s klíčem.
+                        // Tato podmínka byla zřejmě navržena pro opětovné použití import dat kvůli zaplnění stavu,
+                        // kdy již máme část dat naimportované a ostatní bychom chtyěli doplnit v pozdější době. 
+                        var reId = uow.FindObject<Key>(CriteriaOperator.Parse("InternalId=?", key.InternalId));
+                        var reUserId = uow.FindObject<Key>(CriteriaOperator.Parse("UserId=?", key.UserId));
                         Person targetPerson = null;
-                        if (key.Person != null && key.Person.XpoPersonOid == -1)
+                        // A person is created only for a key that will be imported, so a skipped
+                        // key leaves no person without keys.
+                        if (key.Person != null && key.Person.XpoPersonOid == -1 && reId == null && reUserId == null)
                         {
                             targetPerson = new Person(uow)
                             {
@@ -1227,11 +1236,6 @@ namespace KeyManager.Forms
                             }
                         }
 
-                        // Klíč může ve stávající databázi již existovat pouze pokud již došlo k importu osoby i s klíčem.
-                        // Tato podmínka byla zřejmě navržena pro opětovné použití import dat kvůli zaplnění stavu,
-                        // kdy již máme část dat naimportované a ostatní bychom chtyěli doplnit v pozdější době. 
-                        var reId = uow.FindObject<Key>(CriteriaOperator.Parse("InternalId=?", key.InternalId));
-                        var reUserId = uow.FindObject<Key>(CriteriaOperator.Parse("UserId=?", key.UserId));
                         // A key is skipped when either its internal number or its user number is
                         // already in the database, so running the import twice adds no duplicates;
                         // skips are written to the log.

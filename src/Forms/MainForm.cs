@@ -76,6 +76,7 @@ namespace KeyManager.Forms
             navBarControl.Visible = true;
 
             string groupName = Properties.Settings.Default.ActiveGroupName;
+            bsiNavigation.ItemLinks.Clear();
 
             foreach (NavBarGroup group in navBarControl.Groups)
             {
@@ -360,7 +361,7 @@ namespace KeyManager.Forms
 
         private void bbiDatabaseImportExport_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ImportExportWizardForm ieform = new ImportExportWizardForm();
+            using (ImportExportWizardForm ieform = new ImportExportWizardForm())
             if (ieform.ShowDialog(this) == DialogResult.OK)
             {
                 modulesNavigator.ReloadAllViews();
@@ -369,7 +370,7 @@ namespace KeyManager.Forms
 
         private void bbiDatabaseClear_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ClearDatabaseForm cdform = new ClearDatabaseForm();
+            using (ClearDatabaseForm cdform = new ClearDatabaseForm())
             if (cdform.ShowDialog(this) == DialogResult.OK)
             {
                 try
@@ -402,7 +403,7 @@ namespace KeyManager.Forms
                 XPCollection<Setting> rows = new XPCollection<Setting>(unit);
                 string password = Cryptography.Decrypt(rows[0].Password);
 
-                ChangePasswordForm cform = new ChangePasswordForm(password);
+                using (ChangePasswordForm cform = new ChangePasswordForm(password))
                 if (cform.ShowDialog(this) == DialogResult.OK)
                 {
                     rows[0].Password = Cryptography.Encrypt(cform.Password);
@@ -416,7 +417,7 @@ namespace KeyManager.Forms
 
         private void bbiDatabaseProperties_ItemClick(object sender, ItemClickEventArgs e)
         {
-            DatabasePropertiesForm dpform = new DatabasePropertiesForm();
+            using (DatabasePropertiesForm dpform = new DatabasePropertiesForm())
             dpform.ShowDialog(this);
         }
 
@@ -535,8 +536,8 @@ namespace KeyManager.Forms
                 return;
             }
 
-            keyArgs = e;
-            BeginInvoke(new MethodInvoker(ProcessKeyInvoker));
+            // Each call keeps its own arguments until the UI thread processes them.
+            BeginInvoke(new MethodInvoker(() => { keyArgs = e; ProcessKeyInvoker(); }));
         }
 
         private void keyManager_OnKeyRemoved(object sender, EventArgs e)
@@ -1050,7 +1051,7 @@ namespace KeyManager.Forms
 
                 if (password.Length > 0)
                 {
-                    PasswordForm pform = new PasswordForm(password);
+                    using (PasswordForm pform = new PasswordForm(password))
                     if (pform.ShowDialog() != DialogResult.OK)
                     {
                         Application.Exit();
@@ -1143,7 +1144,7 @@ namespace KeyManager.Forms
 
         private void bbiAbout_ItemClick(object sender, ItemClickEventArgs e)
         {
-            AboutForm about = new AboutForm();
+            using (AboutForm about = new AboutForm())
             about.ShowDialog();
         }
     }

@@ -246,8 +246,9 @@ namespace KeyManager.Serial
 				this.freeSpace -= data.Length;
 				if (this.freeSpace == 0)
 				{
-					PacketPublisher(this.buffer);
+					// The buffer is free again even when the packet turns out to be bad.
 					this.freeSpace = this.buffer.Length;
+					PacketPublisher(this.buffer);
 				}
 			}
 			else
@@ -299,10 +300,10 @@ namespace KeyManager.Serial
 				};
 				this.programmingEnabled = true;
 			}
-			else if (packet.KeyType == KeyType.KeyToRemove)
+			else if (packet.KeyType == KeyType.KeyToRemove && this.eraseKeyArgs != null)
 			{
-				// Expects an erasing key packet to have come first; before that eraseKeyArgs is
-				// still null.
+				// Joined to the erasing key read before it; with none read yet, the key to
+				// remove is published on its own.
 				this.eraseKeyArgs.TypeToErase = packet.KeyType;
 				this.eraseKeyArgs.KeyIdToErase = packet.KeyId;
 				this.eraseKeyArgs.PrjNumberToErase = packet.PrjNumber;
@@ -362,11 +363,10 @@ namespace KeyManager.Serial
 			bool status = true;
 			this.mode = KeyReaderMode.Writer;
 			this.writeError = false;
+			// The lock is taken once for the whole command and released once at the end.
+			Monitor.Enter(this.sendLock);
 			for (var i = 0; i < data.Length; ++i)
 			{
-				// Monitor.Enter is taken once per byte but released only once at the end, so the
-				// lock stays held recursively.
-				Monitor.Enter(this.sendLock);
 				this.port.Write(data, i, 1);
 				// Wait releases the lock so the receive thread can pulse after the acknowledgement
 				// arrives.

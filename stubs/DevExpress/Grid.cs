@@ -491,8 +491,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		public object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null;
 
+		// Grouping is shown as sorting, so there are no group rows.
 		public int GetChildRowCount(int rowHandle) => 0;
 		public int GetChildRowHandle(int rowHandle, int index) => int.MinValue;
+		public bool IsGroupRow(int rowHandle) => false;
 
 		public object GetRowCellValue(int rowHandle, string fieldName) => ReadValue(GetRow(rowHandle), fieldName);
 

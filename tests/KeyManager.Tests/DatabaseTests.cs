@@ -53,6 +53,7 @@ namespace KeyManager.Tests
 				app.Click("bbiDatabaseOpen", ChooseFile(other));
 				Assert.Equal(Path.GetFileName(other), Status(app));
 				Assert.Equal(2, Persons(app));
+				Assert.Equal(new[] { "Osoby", "Klíče" }, app.Item<BarSubItem>("bsiNavigation").ItemLinks.Select(l => l.Item.Caption));
 
 				File.WriteAllText(created, "not a database");
 				app.Click("bbiDatabaseOpen", ChooseFile(created), Dialogs.Click("OK"));

@@ -73,7 +73,8 @@ namespace KeyManager.Tests
 		public void ImportAddsMarkedKeysWithTheirPersonsAndSkipsKnownOnes()
 		{
 			WriteOldFiles();
-			using (var app = new App(uow => new Key(uow) { UserId = "104", InternalId = 0x999 }))
+			// Both keys of Malá are known, so she is not imported.
+			using (var app = new App(uow => { new Key(uow) { UserId = "104", InternalId = 0x999 }; new Key(uow) { UserId = "99", InternalId = 0x102 }; }))
 			{
 				string[] rows = null;
 				string log = null;
@@ -93,6 +94,7 @@ namespace KeyManager.Tests
 				Assert.Equal(new[] { "101 Novák", "102 Malá", "103 Novák", "104 Malá" }, rows);
 				Assert.Contains("Klíč '103' nebyl označen pro import.", log);
 				Assert.Contains("Klíč '104' již v databázi existuje", log);
+				Assert.Contains("Klíč '102' již v databázi existuje", log);
 				App.Query(uow =>
 				{
 					var novak = new XPCollection<Person>(uow).Single(p => p.LastName == "Novák");
@@ -102,11 +104,11 @@ namespace KeyManager.Tests
 					Assert.Equal(KeyType.Master, novak.Keys[0].Type);
 					Assert.Equal(new DateTime(2020, 3, 2, 8, 15, 0), novak.Keys[0].AssignedOn);
 					Assert.Equal("Klíč '101' byl přidělen importem.", novak.Logs.Single().Description);
-					Assert.Equal("102", new XPCollection<Person>(uow).Single(p => p.LastName == "Malá").Keys.Single().UserId);
+					Assert.DoesNotContain(new XPCollection<Person>(uow), p => p.LastName == "Malá");
 					Assert.Null(uow.FindObject<Key>(CriteriaOperator.Parse("UserId=?", "103")));
 					return 0;
 				});
-				Assert.Equal(3, ((ColumnView)Ui.Field<GridControl>(app.Module, "gridControlPersons").MainView).DataRowCount);
+				Assert.Equal(2, ((ColumnView)Ui.Field<GridControl>(app.Module, "gridControlPersons").MainView).DataRowCount);
 			}
 		}
 
@@ -120,6 +122,7 @@ namespace KeyManager.Tests
 				{
 					ChooseAction(form, 0, folder);
 					allowNext = Ui.All(form).OfType<Button>().Single(b => b.Name == "NextButton").Enabled;
+					Ui.Field<CheckEdit>(form, "chkAllItems").Checked = false;
 					Ui.All(form).OfType<Button>().Single(b => b.Name == "CancelButton").PerformClick();
 				}, Dialogs.Click("OK"), Dialogs.Answer(DialogResult.Yes));
 

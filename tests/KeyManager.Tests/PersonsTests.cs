@@ -133,6 +133,39 @@ namespace KeyManager.Tests
 		}
 
 		[Fact]
+		public void FailedSaveKeepsTheEditorOpenWithTheEdits()
+		{
+			using (var app = new App(uow => new Person(uow) { FirstName = "Jan", LastName = "Novák" }))
+			{
+				var grid = (GridView)Ui.Field<DevExpress.XtraGrid.GridControl>(app.Module, "gridControlPersons").MainView;
+				grid.FocusedRowHandle = grid.LocateByValue("LastName", "Novák");
+				var open = false;
+				var dialogs = app.Click("bbiEditPerson", form =>
+				{
+					Fill(form, "txtLastName", "Dvořák");
+					Sql(app.DbPath, "ALTER TABLE [Person] RENAME TO [Hidden]");
+					Save(form);
+					open = form.Visible;
+					Sql(app.DbPath, "ALTER TABLE [Hidden] RENAME TO [Person]");
+					Save(form);
+				}, Dialogs.Click("OK"));
+
+				Assert.True(open);
+				Assert.Contains("Person", dialogs.Texts[1]);
+				Assert.Equal("Dvořák", App.Query(uow => new XPCollection<Person>(uow).Single(p => !p.IsRegistration).LastName));
+			}
+		}
+
+		static void Sql(string path, string sql)
+		{
+			using (var c = new System.Data.SQLite.SQLiteConnection("Data Source=" + path))
+			{
+				c.Open();
+				new System.Data.SQLite.SQLiteCommand(sql, c).ExecuteNonQuery();
+			}
+		}
+
+		[Fact]
 		public void AlphabetIndexGroupsByFirstLetterWithCzechCh()
 		{
 			Assert.Equal("Ch", AlphaIndex.Group("Chalupa"));

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.XtraBars;
@@ -19,6 +21,8 @@ namespace KeyManager.Tests
 			var person = new Person(uow) { FirstName = "Jan", LastName = "Novák" };
 			person.Keys.Add(new Key(uow) { UserId = "6", InternalId = 0x60 });
 			new Person(uow) { FirstName = "Eva", LastName = "Adamová" };
+			new Key(uow) { UserId = "7", InternalId = 0x61 };
+			uow.FindObject<Person>(CriteriaOperator.Parse("IsRegistration=?", true)).Keys.Add(new Key(uow) { UserId = "E1", InternalId = 0x70, Type = Serial.KeyType.Erasing });
 		}
 
 		static void Connect(App app, ReaderStandIn reader)
@@ -30,6 +34,30 @@ namespace KeyManager.Tests
 		}
 
 		static ColumnView Grid(App app, string name) => (ColumnView)Ui.Field<GridControl>(app.Module, name).MainView;
+
+		/// <summary>
+		/// Lays the erasing key that holds key 6, lets the alphabet index hide that key and follows
+		/// the key's link in the status; the view is reloaded and the key is shown.
+		/// </summary>
+		static void FollowLinkToHiddenKey(App app, ReaderStandIn reader, string index)
+		{
+			reader.Type("remove");
+			Ui.Pump(1500, () => app.Item<BarStaticItem>("bsiStatus").Caption == "Čtečka připravena");
+			reader.Type("erasing 0x70 0x60");
+			Ui.Pump(1500, () => app.Item<BarStaticItem>("bsiStatus").Caption.Contains("daty klíče"));
+			var view = Grid(app, "indexGridControl");
+			view.FocusedRowHandle = view.LocateByValue("Index", index);
+			Ui.Pump(300);
+			var link = Ui.All(app.Form).OfType<LinkLabel>().Single(l => l.Text.Contains("daty klíče"));
+			using (var dialogs = new Dialogs(Dialogs.Answer(DialogResult.Yes), Dialogs.Answer(DialogResult.Yes)))
+			{
+				Ui.Invoke(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[1]));
+				Assert.True(dialogs.Done);
+			}
+			// The rebuilt index applies its filter a moment later.
+			Ui.Pump(300);
+			Assert.Equal("6", ((Key)Grid(app, "gridControlKeys").GetFocusedRow()).UserId);
+		}
 
 		[Fact]
 		public void KnownKeyIsFoundAndUnknownKeyIsAssignedInPersons()
@@ -57,6 +85,10 @@ namespace KeyManager.Tests
 						Ui.Pump(1500, () => app.Item<BarStaticItem>("bsiStatus").Caption.Contains("'6'"));
 						Assert.Contains("'6'", app.Item<BarStaticItem>("bsiStatus").Caption);
 					}
+					// A key that no person holds is found too.
+					reader.Type("key normal 0x61");
+					Ui.Pump(1500, () => app.Item<BarStaticItem>("bsiStatus").Caption.Contains("'7'"));
+					Assert.Contains("'7'", app.Item<BarStaticItem>("bsiStatus").Caption);
 					Assert.Empty(unexpected.Texts);
 				}
 
@@ -79,6 +111,9 @@ namespace KeyManager.Tests
 				Assert.Equal(3, key.PrjNumber);
 				Assert.Equal("Adamová", App.Query(uow => uow.FindObject<Key>(CriteriaOperator.Parse("InternalId=?", 0x99)).Person.LastName));
 
+				FollowLinkToHiddenKey(app, reader, "A");
+				Assert.Equal("Novák", ((Person)Grid(app, "gridControlPersons").GetFocusedRow()).LastName);
+
 				// Exit closes the reader's port, whose waiting read would keep the program running.
 				var connected = Ui.Field<Serial.KeyManagerReader>(app.Form, "keyReader");
 				app.Click("bbiFileExit");
@@ -90,11 +125,7 @@ namespace KeyManager.Tests
 		public void ErasingKeyProgramsTheFocusedKeyInKeys()
 		{
 			using (var reader = new ReaderStandIn())
-			using (var app = new App(uow =>
-			{
-				PersonWithKey(uow);
-				uow.FindObject<Person>(CriteriaOperator.Parse("IsRegistration=?", true)).Keys.Add(new Key(uow) { UserId = "E1", InternalId = 0x70, Type = Serial.KeyType.Erasing });
-			}))
+			using (var app = new App(PersonWithKey))
 			{
 				Ui.Field<NavBarControl>(app.Form, "navBarControl").ActiveGroup = Ui.Field<NavBarGroup>(app.Form, "nbgKeys");
 				Ui.Pump(300);
@@ -115,6 +146,12 @@ namespace KeyManager.Tests
 				Assert.Equal("Klíč '6' byl naprogramován k vymazání.", App.Query(uow =>
 					uow.FindObject<Key>(CriteriaOperator.Parse("InternalId=?", 0x60)).Person.Logs.Single().Description));
 				Assert.Contains("programmed 96", string.Join("\n", reader.Output));
+				var sendLock = Ui.Field<object>(Ui.Field<Serial.KeyManagerReader>(app.Form, "keyReader"), "sendLock");
+				var free = false;
+				var other = new Thread(() => { free = Monitor.TryEnter(sendLock); if (free) Monitor.Exit(sendLock); });
+				other.Start();
+				other.Join();
+				Assert.True(free);
 
 				reader.Type("remove");
 				Ui.Pump(1500, () => app.Item<BarStaticItem>("bsiStatus").Caption == "Čtečka připravena");
@@ -135,6 +172,8 @@ namespace KeyManager.Tests
 				app.Click("bbiCancelEraseKey");
 				Assert.Equal("Akce programování mazacího klíče byla zrušena", app.Item<BarStaticItem>("bsiStatus").Caption);
 				Assert.False(app.Item<BarButtonItem>("bbiCancelEraseKey").Enabled);
+
+				FollowLinkToHiddenKey(app, reader, "Registrace");
 			}
 		}
 	
@@ -147,6 +186,10 @@ namespace KeyManager.Tests
 				Connect(app, reader);
 				using (var dialogs = new Dialogs(Dialogs.Click("OK"), Dialogs.Click("OK"), Dialogs.Click("OK")))
 				{
+					// A key to remove with no erasing key before it is reported on its own.
+					reader.Type("key remove 0x60");
+					Ui.Pump(1500, () => app.Item<BarStaticItem>("bsiStatus").Caption.Contains("k vymazání"));
+					Assert.Equal("Klíč '96' je naprogramován k vymazání", app.Item<BarStaticItem>("bsiStatus").Caption);
 					reader.Type("short");
 					Ui.Pump(3000, () => dialogs.Texts.Count == 1);
 					reader.Type("connect");
