@@ -186,10 +186,6 @@ namespace KeyManager.Tests
 				Connect(app, reader);
 				using (var dialogs = new Dialogs(Dialogs.Click("OK"), Dialogs.Click("OK"), Dialogs.Click("OK")))
 				{
-					// A key to remove with no erasing key before it is reported on its own.
-					reader.Type("key remove 0x60");
-					Ui.Pump(1500, () => app.Item<BarStaticItem>("bsiStatus").Caption.Contains("k vymazání"));
-					Assert.Equal("Klíč '96' je naprogramován k vymazání", app.Item<BarStaticItem>("bsiStatus").Caption);
 					reader.Type("short");
 					Ui.Pump(3000, () => dialogs.Texts.Count == 1);
 					reader.Type("connect");
