@@ -103,7 +103,7 @@ namespace KeyManager {
 
         protected internal virtual void ProcessKeyProgrammingFailed() {}
 
-        protected internal virtual void CoilShortened() {}
+        protected internal virtual void CoilShorted() {}
 
         protected internal virtual void CoilConnected() {}
 

@@ -579,10 +579,10 @@ namespace KeyManager
         alphaChange = null;
 
         // sender is the index view. A null focused row is treated as All by ApplyFilter.
-        AlphaIndex fc = ((GridView)sender).GetFocusedRow() as AlphaIndex;
+        AlphaIndex alpha = ((GridView)sender).GetFocusedRow() as AlphaIndex;
         // The filter always starts from the full key list in the current session, so switching
         // letters never narrows an already filtered list.
-        keysBinding.DataSource = ApplyFilter((new XPCollection<Key>(unitOfWork, true)).ToList<Key>(), fc);
+        keysBinding.DataSource = ApplyFilter((new XPCollection<Key>(unitOfWork, true)).ToList<Key>(), alpha);
 
         UpdateInfo();
       };

@@ -155,7 +155,7 @@ namespace KeyManager.Forms
             if (EnableKeyReader) modulesNavigator.CurrentModule.ProcessKeyProgrammingFailed();
         }
 
-        private void CoilShortenedInvoker()
+        private void CoilShortedInvoker()
         {
             Error.Show(this, "Zjištěn zkrat na cívce čtečky klíčů. Aplikaci KeyManager je nadále možné " +
                              "používat pouze v offline režimu.");
@@ -581,7 +581,7 @@ namespace KeyManager.Forms
                 return;
             }
 
-            BeginInvoke(new MethodInvoker(CoilShortenedInvoker));
+            BeginInvoke(new MethodInvoker(CoilShortedInvoker));
         }
 
         private void keyManager_OnCoilConnected(object sender, EventArgs e)
@@ -860,12 +860,12 @@ namespace KeyManager.Forms
                 Skin skin = DevExpress.Skins.CommonSkins.GetSkin(UserLookAndFeel.Default);
 
                 StateAppearances sappear = bsiStatus.ItemAppearance;
-                AppearanceObject apperance = sappear.Normal;
-                apperance.BackColor = skin.TranslateColor(SystemColors.Highlight);
-                apperance.ForeColor = skin.TranslateColor(SystemColors.HighlightText);
+                AppearanceObject appearance = sappear.Normal;
+                appearance.BackColor = skin.TranslateColor(SystemColors.Highlight);
+                appearance.ForeColor = skin.TranslateColor(SystemColors.HighlightText);
 
-                apperance.Options.UseBackColor = true;
-                apperance.Options.UseForeColor = true;
+                appearance.Options.UseBackColor = true;
+                appearance.Options.UseForeColor = true;
 
                 statusTracking = new Timer() { Interval = 500 };
                 statusTracking.Tick += (s, ea) =>
@@ -882,15 +882,15 @@ namespace KeyManager.Forms
                         tag++;
                         bsiStatus.Tag = tag;
 
-                        apperance.Options.UseBackColor = !apperance.Options.UseBackColor;
-                        apperance.Options.UseForeColor = !apperance.Options.UseForeColor;
+                        appearance.Options.UseBackColor = !appearance.Options.UseBackColor;
+                        appearance.Options.UseForeColor = !appearance.Options.UseForeColor;
                     }
                     else
                     {
                         ((Timer)s).Stop();
                         ((Timer)s).Dispose();
-                        apperance.Options.UseBackColor = false;
-                        apperance.Options.UseForeColor = false;
+                        appearance.Options.UseBackColor = false;
+                        appearance.Options.UseForeColor = false;
                         bsiStatus.Tag = 0;
                     }
                 };

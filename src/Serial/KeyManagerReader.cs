@@ -13,7 +13,7 @@ namespace KeyManager.Serial
 	/// </summary>
 	public class KeyManagerReader
 	{
-		private const string COMPONENT_VESRION = "1.0.0";
+		private const string COMPONENT_VERSION = "1.0.0";
 		private const string SUPPORTED_FW_VERSION_1_0_1 = "1.0.1";
 
 		private readonly ReliableSerialPort port;
@@ -59,7 +59,7 @@ namespace KeyManager.Serial
 
 		public KeyManagerReader(string modelName, string portName)
 		{
-			ComponentVersion = new Version(COMPONENT_VESRION);
+			ComponentVersion = new Version(COMPONENT_VERSION);
 			this.modelName = modelName;
 			this.buffer = new byte[PACKET_LENGTH];
 			// freeSpace counts the bytes still missing to complete the current packet.
