@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Views.Base;
 using System.Diagnostics;
-using DevExpress.XtraEditors.Container;
 using DevExpress.XtraEditors;
 using KeyManager.Serial;
 using KeyManager.Forms;
@@ -76,7 +75,7 @@ namespace KeyManager {
         void SetMenuManager(Control.ControlCollection controlCollection, IDXMenuManager manager) {
             foreach(Control control in controlCollection) {
                 if(control is GridControl gridControl) {
-                    ((EditorContainer)gridControl).MenuManager = manager;
+                    gridControl.MenuManager = manager;
 
                     continue;
                 }

@@ -73,7 +73,7 @@ namespace KeyManager {
                     Directory.CreateDirectory(settingsPath);
                 }
 
-                string filePath = @settingsPath + "\\" + fileName;
+                string filePath = settingsPath + "\\" + fileName;
                 grid.MainView.SaveLayoutToXml(filePath);
             }
             catch(Exception e) {
@@ -93,7 +93,7 @@ namespace KeyManager {
                 string settingsPath = Environment.GetFolderPath(
                     Environment.SpecialFolder.ApplicationData) + @"\Bonnel\Layouts";
 
-                string filePath = @settingsPath + "\\" + fileName;
+                string filePath = settingsPath + "\\" + fileName;
 
                 if(File.Exists(filePath)) {
                     grid.MainView.RestoreLayoutFromXml(filePath);
@@ -114,7 +114,7 @@ namespace KeyManager {
             try {
                 string settingsPath = Environment.GetFolderPath(
                     Environment.SpecialFolder.ApplicationData) + @"\Bonnel\Layouts";
-                string filePath = @settingsPath + "\\" + fileName;
+                string filePath = settingsPath + "\\" + fileName;
 
                 if(File.Exists(filePath)) {
                     File.Delete(filePath);

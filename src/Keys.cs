@@ -652,7 +652,7 @@ namespace KeyManager
           args.DoNotShowAgainCheckBoxText = "Tento dialog již do příštího spuštění aplikace nezobrazovat";
           // Visible is false when the user ticked the do-not-show-again box. That suppresses the
           // question until the application restarts, because these fields are not persisted.
-          args.Closed += (sender, e) => { keyRegistrationQuestion = (((DevExpress.XtraEditors.XtraMessageBoxClosedArgs)(e)).Visible); };
+          args.Closed += (sender, e) => { keyRegistrationQuestion = e.Visible; };
 
           DialogResult result = XtraMessageBox.Show(args);
 

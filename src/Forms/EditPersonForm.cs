@@ -107,7 +107,7 @@ namespace KeyManager.Forms
         private void UpdateCaption()
         {
             Person person = personBindings.DataSource as Person;
-            string text = person.FullName.ToString();
+            string text = person.FullName;
             Text = text.Length > 0 ? text : Resources.UnknownPerson;
         }
 
@@ -192,7 +192,7 @@ namespace KeyManager.Forms
             EnableActionButtons();
         }
 
-        private KeyManager.Data.Key CurrentKey => ((DevExpress.XtraGrid.Views.Base.ColumnView)gridControlKeys.MainView).GetFocusedRow() as KeyManager.Data.Key;
+        private KeyManager.Data.Key CurrentKey => gridControlKeys.MainView.GetFocusedRow() as KeyManager.Data.Key;
 
         /// <summary>
         /// The message is drawn only when there are no key rows. Setting Handled stops the grid
