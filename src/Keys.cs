@@ -835,8 +835,7 @@ namespace KeyManager
       //Locate selected item
       if (keyOid != null)
       {
-        int focusedRowIndex = gridViewKeys.LocateByValue("Oid", keyOid);
-        gridViewKeys.FocusedRowHandle = focusedRowIndex;
+        gridViewKeys.FocusedRowHandle = gridViewKeys.LocateByValue("Oid", keyOid);
       }
 
       ShowInfo();

@@ -773,8 +773,7 @@ namespace KeyManager
                 if (personOid!=null)
                     {
                         // Uchování si aktuální pozice řádku v tabulce osob
-                        var rowPos = gridViewPersons.LocateByValue("Oid", personOid, null);
-                        gridViewPersons.FocusedRowHandle = rowPos;
+                        gridViewPersons.FocusedRowHandle = gridViewPersons.LocateByValue("Oid", personOid, null);
                     }
             
             // The handler was detached during the swap, so buttons, keys and info are refreshed
@@ -808,8 +807,7 @@ namespace KeyManager
                         // in AssignedOn descending order.
                         if(keyOid.HasValue)
                         {
-                            var rowPos = gridViewKeys.LocateByValue("Oid", keyOid, null);
-                            gridViewKeys.FocusedRowHandle = rowPos;
+                            gridViewKeys.FocusedRowHandle = gridViewKeys.LocateByValue("Oid", keyOid, null);
                         }
                         
                     }

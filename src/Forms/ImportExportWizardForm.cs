@@ -1071,10 +1071,9 @@ namespace KeyManager.Forms
                 var keyCount = BitConverter.ToInt32(data, NUMBER_OF_KEYS_ADDRESS);
                 for (var i = 0; i < keyCount; i++)
                 {
-                    // Each table entry is 8 bytes: the first Int32 is read but not used, the
-                    // second is the start of the key record. Entry 3, for example, sits at 16416 +
-                    // 3 * 8 = 16440 and its record address at 16444.
-                    var xx = BitConverter.ToInt32(data, KEYS_TABLE_ADDRESS + i * 8);
+                    // Each table entry is 8 bytes: the first Int32 is not used, the second is
+                    // the start of the key record. Entry 3, for example, sits at 16416 + 3 * 8 =
+                    // 16440 and its record address at 16444.
                     var keyAddress = BitConverter.ToInt32(data, KEYS_TABLE_ADDRESS + i * 8 + 4);
 
                     var internalIdBytes = new byte[3];
