@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -66,6 +67,16 @@ namespace KeyManager.Tests
 		public static T Query<T>(Func<UnitOfWork, T> query)
 		{
 			using (var uow = new UnitOfWork()) return query(uow);
+		}
+
+		/// <summary>Runs one SQL statement on the database file, past the program, and returns its first value.</summary>
+		public static object Sql(string path, string sql)
+		{
+			using (var c = new SQLiteConnection("Data Source=" + path))
+			{
+				c.Open();
+				return new SQLiteCommand(sql, c).ExecuteScalar();
+			}
 		}
 
 		public void Dispose()

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.Linq;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
@@ -29,14 +28,7 @@ namespace KeyManager.Tests
 			}
 		}
 
-		long CountRows(string table)
-		{
-			using (var c = new SQLiteConnection("Data Source=" + db.Path))
-			{
-				c.Open();
-				return (long)new SQLiteCommand($"SELECT COUNT(*) FROM [{table}]", c).ExecuteScalar();
-			}
-		}
+		long CountRows(string table) => (long)App.Sql(db.Path, $"SELECT COUNT(*) FROM [{table}]");
 
 		[Fact]
 		public void PersonWithKeysAndLogSurvivesANewSession()

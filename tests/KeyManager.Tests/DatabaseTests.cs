@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -156,13 +155,6 @@ namespace KeyManager.Tests
 			}
 		}
 
-		static long Count(string path, string table)
-		{
-			using (var c = new SQLiteConnection("Data Source=" + path))
-			{
-				c.Open();
-				return (long)new SQLiteCommand($"SELECT COUNT(*) FROM [{table}]", c).ExecuteScalar();
-			}
-		}
+		static long Count(string path, string table) => (long)App.Sql(path, $"SELECT COUNT(*) FROM [{table}]");
 	}
 }

@@ -143,25 +143,16 @@ namespace KeyManager.Tests
 				var dialogs = app.Click("bbiEditPerson", form =>
 				{
 					Fill(form, "txtLastName", "Dvořák");
-					Sql(app.DbPath, "ALTER TABLE [Person] RENAME TO [Hidden]");
+					App.Sql(app.DbPath, "ALTER TABLE [Person] RENAME TO [Hidden]");
 					Save(form);
 					open = form.Visible;
-					Sql(app.DbPath, "ALTER TABLE [Hidden] RENAME TO [Person]");
+					App.Sql(app.DbPath, "ALTER TABLE [Hidden] RENAME TO [Person]");
 					Save(form);
 				}, Dialogs.Click("OK"));
 
 				Assert.True(open);
 				Assert.Contains("Person", dialogs.Texts[1]);
 				Assert.Equal("Dvořák", App.Query(uow => new XPCollection<Person>(uow).Single(p => !p.IsRegistration).LastName));
-			}
-		}
-
-		static void Sql(string path, string sql)
-		{
-			using (var c = new System.Data.SQLite.SQLiteConnection("Data Source=" + path))
-			{
-				c.Open();
-				new System.Data.SQLite.SQLiteCommand(sql, c).ExecuteNonQuery();
 			}
 		}
 
