@@ -52,7 +52,9 @@ namespace DevExpress.Xpo
 			field = value;
 			if (!Session.IsObjectsLoading)
 			{
-				Session.NotifyChanged();
+				// A new object dropped from the session is saved again once it is changed.
+				if (Oid == -1 && !IsDeleted) Session.RegisterNew(this);
+				else Session.NotifyChanged();
 				PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 			}
 			return true;
@@ -99,7 +101,7 @@ namespace DevExpress.Xpo
 
 		internal void RegisterNew(XPObject obj)
 		{
-			created.Add(obj);
+			if (!created.Contains(obj)) created.Add(obj);
 			NotifyChanged();
 		}
 
@@ -245,7 +247,8 @@ namespace DevExpress.Xpo
 		}
 
 		/// <summary>
-		/// Gives every loaded object back its last committed values and forgets new objects.
+		/// Gives every loaded object back its last committed values and forgets new objects until
+		/// they are changed again.
 		/// </summary>
 		public void DropChanges()
 		{

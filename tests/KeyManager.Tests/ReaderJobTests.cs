@@ -96,6 +96,9 @@ namespace KeyManager.Tests
 				persons.FocusedRowHandle = persons.LocateByValue("LastName", "Adamová");
 				using (var dialogs = new Dialogs(Dialogs.Click("Ano"), form =>
 				{
+					// Reverting once before saving does not lose the new key.
+					Ui.Field<BaseEdit>(form, "txtUserId").EditValue = "9";
+					Ui.Field<BarItem>(form, "bbiRevertChanges").PerformClick();
 					Ui.Field<BaseEdit>(form, "txtUserId").EditValue = "9";
 					Ui.Field<BarItem>(form, "bbiSaveClose").PerformClick();
 				}))
